@@ -808,5 +808,65 @@ namespace lordeLix
 		[DispId(183)]
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		public virtual extern int remote_register_server_ext([MarshalAs(UnmanagedType.BStr)] string server_address, int server_port, [MarshalAs(UnmanagedType.BStr)] string server_resource);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseMove(_DmeltetiaEvents_MouseMoveEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseMove(_DmeltetiaEvents_MouseMoveEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseMoveMap(_DmeltetiaEvents_MouseMoveMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseMoveMap(_DmeltetiaEvents_MouseMoveMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseClickMap(_DmeltetiaEvents_MouseClickMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseClickMap(_DmeltetiaEvents_MouseClickMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_RemoteReady(_DmeltetiaEvents_RemoteReadyEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_RemoteReady(_DmeltetiaEvents_RemoteReadyEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_EntityDrawn(_DmeltetiaEvents_EntityDrawnEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_EntityDrawn(_DmeltetiaEvents_EntityDrawnEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseDblCkickMap(_DmeltetiaEvents_MouseDblCkickMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseDblCkickMap(_DmeltetiaEvents_MouseDblCkickMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_KeyboardKeyPressed(_DmeltetiaEvents_KeyboardKeyPressedEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_KeyboardKeyPressed(_DmeltetiaEvents_KeyboardKeyPressedEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_ContextEdit(_DmeltetiaEvents_ContextEditEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_ContextEdit(_DmeltetiaEvents_ContextEditEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseWindowMap(_DmeltetiaEvents_MouseWindowMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseWindowMap(_DmeltetiaEvents_MouseWindowMapEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void add_MouseDrag(_DmeltetiaEvents_MouseDragEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+		public virtual extern void remove_MouseDrag(_DmeltetiaEvents_MouseDragEventHandler handler);
 	}
 }

@@ -681,8 +681,38 @@ namespace lordeLix
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
+        }
+
+        ~_DmeltetiaEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        /// <summary>
+        /// Unadvises every sink helper still connected and drops the connection point.
+        /// </summary>
+        private void Cleanup()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DmeltetiaEvents_SinkHelper tmpSink in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }

@@ -37,6 +37,10 @@ namespace dordavel
         public static System.Collections.Hashtable codici_obbligo_dettagli = new Hashtable();
         public static System.Collections.Hashtable codici_coltura = new Hashtable();
         public static Boolean maxresolution=false;
+        /// <summary>
+        /// Request type of the sheet's data requests to the remote server.
+        /// </summary>
+        public static int dataset_type = 1;
         
 
     }

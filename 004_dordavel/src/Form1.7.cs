@@ -10,12 +10,6 @@ namespace dordavel
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		public int remote_server_catasto;
-		public frm_attendere attendi;
-		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.GroupBox suolo;
-		internal AxlordeLix.Axmeltetia gis;
-        private OpenFileDialog openFileDialog1;
 
 		private void caricaToolStripMenuItem1_Click(object sender, System.EventArgs e)
 		{
