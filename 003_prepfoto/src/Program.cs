@@ -25,7 +25,7 @@ namespace prep_foto
 
 
 
-            Form1 f = new prep_foto.Form1();
+            dordavel.Form1 f = new dordavel.Form1();
             System.Windows.Forms.Application.Run(f);
         }
     }
