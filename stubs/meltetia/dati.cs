@@ -128,8 +128,13 @@ namespace lordeLix
             switch (t)
             {
                 case tipo_campo.intero:
-                case tipo_campo.carattere:
                     return valore.a_intero(v);
+                case tipo_campo.carattere:
+                    {
+                        string t1 = v as string;
+                        if (t1 != null && t1.Length == 1 && !char.IsDigit(t1[0])) return (int)t1[0];
+                        return valore.a_intero(v);
+                    }
                 case tipo_campo.reale:
                     return valore.a_reale(v);
                 default:
@@ -153,7 +158,6 @@ namespace lordeLix
                 int i; double d;
                 if (int.TryParse(s, NumberStyles.Integer, ci, out i)) return i;
                 if (double.TryParse(s, NumberStyles.Float, ci, out d)) return (int)Math.Round(d);
-                if (s.Length == 1) return s[0];
                 return 0;
             }
             try { return Convert.ToInt32(v, ci); } catch { return 0; }
@@ -231,9 +235,9 @@ namespace lordeLix
                 int i = (cur_idx >= 0 && cur_idx < l.Count && l[cur_idx] == cur_key) ? cur_idx : l.IndexOf(cur_key);
                 if (i >= 0) cur_idx = i + 1;
             }
-            else cur_idx++;
-            cur_key = cur_idx < l.Count ? l[cur_idx] : 0;
-            if (cur_key == 0) cur_idx = int.MaxValue;
+            else if (cur_idx < l.Count) cur_idx++;
+            if (cur_idx >= 0 && cur_idx < l.Count) cur_key = l[cur_idx];
+            else { cur_key = 0; cur_idx = int.MaxValue; }
         }
 
         public bool vai(int k)

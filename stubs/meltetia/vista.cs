@@ -201,12 +201,14 @@ namespace lordeLix
         // ---------------------------------------------------------------- operations
         private int operazione = 0, operazione_dopo = 0;
         private readonly List<Coordinate> vertici = new List<Coordinate>();
+        private contesto contesto_operazione;   // the current context when the operation was set: drawings go there
         private const int OP_DEFAULT = 1, OP_ZOOM_FINESTRA = 2, OP_POLIGONO = 7, OP_POLIGONO_DA_LINEA = 12;
 
         public byte mouse_set_operation(int current_operation, int next_operation)
         {
             operazione = current_operation;
             operazione_dopo = next_operation;
+            contesto_operazione = corrente;
             vertici.Clear();
             Invalidate();
             return 1;
@@ -310,10 +312,11 @@ namespace lordeLix
         {
             int op = operazione;
             List<Coordinate> cc = vertici.ToList();
-            contesto c = corrente;
+            contesto c = contesto_operazione != null && strati.ContainsKey(contesto_operazione.base_.nome) ? contesto_operazione : corrente;
             fine_operazione();
             if (c == null) return;
             strato s = c.base_;
+            string nome = s.nome;
             if (op == OP_POLIGONO || op == OP_POLIGONO_DA_LINEA)
             {
                 Geometry g;
@@ -330,7 +333,8 @@ namespace lordeLix
                     double b = valore.a_reale(context_get_config(s.nome, "line_buffer_size"));
                     g = fabbrica.CreateLineString(cc.ToArray()).Buffer(b > 0 ? b : 2);
                 }
-                solleva(x => x.EntityDrawn(c.nome, inserisci_disegnato(s, g)));
+                int chiave = inserisci_disegnato(s, g);
+                solleva(x => x.EntityDrawn(nome, chiave));
             }
             else if (op == (int)IS_OPERATION_t.IS_OPERATION_INSERT)
             {
@@ -338,14 +342,14 @@ namespace lordeLix
                 record r = s.inserisci(new record { geom = fabbrica.CreateLineString(cc.ToArray()) });
                 rendi_corrente(s, r.chiave);
                 Invalidate();
-                solleva(x => x.ContextEdit(c.nome));
+                solleva(x => x.ContextEdit(nome));
             }
             else if (op == (int)IS_OPERATION_t.IS_OPERATION_DIVIDE_ALL)
             {
                 if (cc.Count < 2) return;
                 dividi(s, fabbrica.CreateLineString(cc.ToArray()));
                 Invalidate();
-                solleva(x => x.ContextEdit(c.nome));
+                solleva(x => x.ContextEdit(nome));
             }
             else if (op == (int)IS_OPERATION_t.IS_OPERATION_SPLIT_LINE)
             {
@@ -428,6 +432,7 @@ namespace lordeLix
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            trascinando = trascinando && (operazione == OP_ZOOM_FINESTRA || operazione == (int)IS_OPERATION_t.IS_OPERATION_WINDOW || operazione == (int)OPERATION.OP_QUALITA);
             if (premuto.HasValue && trascinando)
             {
                 double x1, y1, x2, y2;
