@@ -351,10 +351,12 @@ namespace lordeLix
                 if (s.righe.TryGetValue(valore.a_intero(v), out r) && r.geom != null)
                 {
                     double per = Math.Max(r.geom.Length, 1e-9);
+                    Envelope e = r.geom.EnvelopeInternal.Copy();
+                    e.ExpandBy(0.02);
                     foreach (int k in s.ordine)
                     {
                         record x = s.righe[k];
-                        if (x == r || x.geom == null || x.geom.Distance(r.geom) > 0.01) continue;
+                        if (x == r || x.geom == null || !x.geom.EnvelopeInternal.Intersects(e) || x.geom.Distance(r.geom) > 0.01) continue;
                         ris.Add(new KeyValuePair<int, double>(k, Math.Min(1.0, bordo_comune(r.geom, x.geom) / per)));
                     }
                 }

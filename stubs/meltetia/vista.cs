@@ -251,6 +251,7 @@ namespace lordeLix
             {
                 Coordinate c = new Coordinate(x, y);
                 if (vertici.Count == 0 || vertici[vertici.Count - 1].Distance(c) > upp * 0.5) vertici.Add(c);
+                if (vertici.Count < (operazione == OP_POLIGONO ? 3 : 2)) { Invalidate(); return; }   // too few: keep drawing
                 chiudi_tracciato();
                 return;
             }
