@@ -620,7 +620,7 @@ namespace dordavel
                                     gis.remote_fill_layer(req, "ll_suolo", "");
                                     num_queries++;
                                 }
-                                if (gis.remote_get_request_info(req, "function_name").Equals("pian_graf_foglio"))
+                                if (gis.remote_get_request_info(req, "function_name").Equals("pian_graf_foglio") || gis.remote_get_request_info(req, "function_name").Equals("pian_graf_foglio_all"))
                                 {
                                     txtstatus.Text = "Carico piante SIAN";
                                     gis.remote_fill_layer(req, "ll_siti_piante", "");

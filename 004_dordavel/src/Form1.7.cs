@@ -58,7 +58,7 @@ namespace dordavel
 				}
 
 				// save key to registry
-				string basekey="SNERefresh";
+				string basekey="SelteRia";
 				Microsoft.Win32.RegistryKey init, second;
 				init= Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software");
 				second=init.CreateSubKey(basekey);
