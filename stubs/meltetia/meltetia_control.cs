@@ -28,7 +28,7 @@ namespace lordeLix
 
         public meltetia_control()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
             BackColor = System.Drawing.Color.White;
             TabStop = true;
         }
