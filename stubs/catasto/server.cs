@@ -64,10 +64,10 @@ namespace catasto
         static readonly object blocco = new object();
         static readonly CultureInfo ci = CultureInfo.InvariantCulture;
 
-        /// <summary>remote_server_open: 1 when the server answers (its data folder is there).</summary>
+        /// <summary>remote_server_open: 1, the server always answers (a missing data file fails the services).</summary>
         public static int apri(string parametri)
         {
-            return Directory.Exists(cartella_dati) ? 1 : 0;
+            return 1;
         }
 
         /// <summary>remote_register_connection: 2 for a known user and password, 1 otherwise.</summary>

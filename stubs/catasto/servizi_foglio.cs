@@ -19,7 +19,8 @@ namespace catasto
             { "grafica_foglio", new[] { "fogli", "A", "id_foglio_siti=id_foglio:i", "" } },
             { "part_graf_foglio", new[] { "particelle", "A", "particella,sub,condotta,has_suolo", "" } },
             { "part_cond_foglio", new[] { "pcond", " ", "particella,sub,cuaa", "" } },
-            { "load_suolo", new[] { "suolo", "A", "id_suolo:i,prog_suolo:i,codice:i,attendibilita:i,corine", "" } },
+            { "load_suolo", new[] { "suolo", "A", "id_suolo:i,prog_suolo:i,codice:i,attendibilita:i,corine," +
+                "ar,ag,ab,sr,sg,sb,irar,irag,irab,irsr,irsg,irsb,orto,para,line,dsm", "" } },
             { "suol_graf_foglio", new[] { "sitisuolo", "A", "particella,sub,cod_classe:i", "" } },
             { "pian_graf_foglio", new[] { "piante", "M", "particella,sub,cod_classe:i", "" } },
             { "load_promiscui", new[] { "promiscui", " ", "prog_suolo:i,codice:i", "" } },
@@ -223,8 +224,6 @@ namespace catasto
                 Dictionary<string, object> y = server.riga(x, s[2], s[1][0]);
                 if (know != null)
                 {
-                    foreach (string campo in parametri_know.Values)
-                        y[campo] = null;
                     List<Dictionary<string, string>> k;
                     if (know.TryGetValue(server.id(x, "id_suolo"), out k))
                         foreach (Dictionary<string, string> p in k.Where(p => parametri_know.ContainsKey(p["parametro"])))

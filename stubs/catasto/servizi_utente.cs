@@ -63,7 +63,7 @@ namespace catasto
                         List<Dictionary<string, string>> voli = tabella.leggi("voli").righe;
                         foreach (Dictionary<string, string> c in comuni_utente(utente, lavoro).Where(c => tabella.uguale(c["istatp"], istatp)).OrderBy(c => c["nome"]))
                         {
-                            Dictionary<string, object> x = server.riga(c, "istatc,nome,cod_nazionale,id_comune:i,id_sfondo:i,id_infra:i,lavora_per_comune", ' ');
+                            Dictionary<string, object> x = server.riga(c, "istatc,nome,cod_nazionale,id_comune:i,id_sfondo:i,id_infra:i,VOLO_SFONDO,VOLO_INFRA,lavora_per_comune", ' ');
                             x["VOLO_SFONDO"] = volo(voli, c["id_sfondo"]);
                             x["VOLO_INFRA"] = volo(voli, c["id_infra"]);
                             r.righe.Add(x);
@@ -135,7 +135,7 @@ namespace catasto
                         List<Dictionary<string, string>> comuni = tabella.leggi("comuni").righe;
                         foreach (Dictionary<string, string> f in tabella.leggi("fogli").righe.Where(f => f["bloccato"].Length > 0))
                         {
-                            Dictionary<string, object> x = server.riga(f, "id_foglio:i,foglio:i,utente_lavo=bloccato", ' ');
+                            Dictionary<string, object> x = server.riga(f, "id_foglio:i,comune,foglio:i,utente_lavo=bloccato", ' ');
                             Dictionary<string, string> c = comuni.FirstOrDefault(k => k["id_comune"] == f["id_comune"]);
                             x["comune"] = c == null ? "" : c["nome"];
                             r.righe.Add(x);
