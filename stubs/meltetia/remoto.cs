@@ -128,7 +128,8 @@ namespace lordeLix
             return r.id;
         }
 
-        /// <summary>Runs the service at once; a layer as context_dest receives the rows. Failures are counted for remote_get_request_queue.</summary>
+        /// <summary>Runs the service at once; a layer as context_dest receives the rows at the next
+        /// remote_get_request_queue, as an answer arriving later would. Failures are counted for it.</summary>
         public int remote_call_server_ext(int request_type, int serverid, string connection_name, string serivce_name, int parameters, string user_tag, string context_dest, byte clear_dest, string field_bindings, string error_handling, string call_parameters)
         {
             catasto.risposta ris = esegui(serivce_name, parameters, call_parameters);
@@ -148,10 +149,7 @@ namespace lordeLix
             {
                 strato s = strato_di(context_dest);
                 if (s != null)
-                {
-                    if (clear_dest != 0) s.svuota();
-                    riempi(s, ris);
-                }
+                    riempimenti.Add(() => { if (clear_dest != 0) s.svuota(); riempi(s, ris); });
             }
             return prossima_richiesta++;
         }
@@ -181,8 +179,12 @@ namespace lordeLix
         }
 
         /// <summary>Returns the plain requests still queued; errors = ext calls failed since the last check.</summary>
+        private readonly List<Action> riempimenti = new List<Action>();
+
         public int remote_get_request_queue(ref int errors)
         {
+            foreach (Action a in riempimenti.ToList()) a();
+            riempimenti.Clear();
             errors = errori_ext;
             errori_ext = 0;
             return coda.Count;
