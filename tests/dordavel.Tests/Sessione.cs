@@ -114,7 +114,7 @@ namespace dordavel.Tests
         public static void dati_nuovi()
         {
             string origine = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catasto");
-            string copia = Path.Combine(Path.GetTempPath(), "dordavel_test_catasto");
+            string copia = Path.Combine(Path.GetTempPath(), "dordavel_test_catasto_" + System.Diagnostics.Process.GetCurrentProcess().Id);
             if (Directory.Exists(copia)) Directory.Delete(copia, true);
             Directory.CreateDirectory(copia);
             foreach (string f in Directory.GetFiles(origine))
