@@ -31,7 +31,7 @@ namespace dordavel
             this.lblAttendere.Name = "lblAttendere";
             this.lblAttendere.Size = new System.Drawing.Size(260, 70);
             this.lblAttendere.TabIndex = 0;
-            this.lblAttendere.Text = "Elaborazione in corso, attendere prego...";
+            this.lblAttendere.Text = "Attendere prego...";
             this.lblAttendere.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // frm_attendere

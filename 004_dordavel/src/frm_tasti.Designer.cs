@@ -47,7 +47,7 @@ namespace dordavel
             // FUNZIONE
             // 
             this.FUNZIONE.Text = "Funzione";
-            this.FUNZIONE.Width = 400;
+            this.FUNZIONE.Width = 410;
             // 
             // chiudi
             // 

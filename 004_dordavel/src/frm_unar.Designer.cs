@@ -117,7 +117,7 @@ namespace dordavel
             // ANNO
             // 
             this.ANNO.Text = "Anno impianto";
-            this.ANNO.Width = 85;
+            this.ANNO.Width = 90;
             // 
             // VARIETA
             // 
