@@ -57,7 +57,7 @@ namespace dordavel
             mio_padre.gis.context_set_ext("ll_lista_comuni", 0, 1, "");
             while (mio_padre.gis.rs_eof() == 0)
             {
-                string ip = mio_padre.gis.rs_get_fl("ip").ToString();
+                string ip = mio_padre.gis.rs_get_fl("ip").ToString("000");
                 if (!viste.Contains(ip))
                 {
                     viste.Add(ip);
