@@ -25,9 +25,8 @@ namespace dordavel
         {
             this.label1 = new System.Windows.Forms.Label();
             this.cmbUtente = new System.Windows.Forms.ComboBox();
-            this.listaProv = new System.Windows.Forms.ListView();
-            this.IP = new System.Windows.Forms.ColumnHeader();
-            this.PROV = new System.Windows.Forms.ColumnHeader();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbProvincia = new System.Windows.Forms.ComboBox();
             this.listaComu = new System.Windows.Forms.ListView();
             this.CF = new System.Windows.Forms.ColumnHeader();
             this.NOME = new System.Windows.Forms.ColumnHeader();
@@ -53,31 +52,23 @@ namespace dordavel
             this.cmbUtente.TabIndex = 1;
             this.cmbUtente.SelectedIndexChanged += new System.EventHandler(this.cmbUtente_SelectedIndexChanged);
             // 
-            // listaProv
+            // label2
             // 
-            this.listaProv.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.IP,
-            this.PROV});
-            this.listaProv.FullRowSelect = true;
-            this.listaProv.HideSelection = false;
-            this.listaProv.Location = new System.Drawing.Point(12, 42);
-            this.listaProv.MultiSelect = false;
-            this.listaProv.Name = "listaProv";
-            this.listaProv.Size = new System.Drawing.Size(200, 250);
-            this.listaProv.TabIndex = 2;
-            this.listaProv.UseCompatibleStateImageBehavior = false;
-            this.listaProv.View = System.Windows.Forms.View.Details;
-            this.listaProv.SelectedIndexChanged += new System.EventHandler(this.listaProv_SelectedIndexChanged);
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 45);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(51, 13);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Provincia";
             // 
-            // IP
+            // cmbProvincia
             // 
-            this.IP.Text = "Istat";
-            this.IP.Width = 45;
-            // 
-            // PROV
-            // 
-            this.PROV.Text = "Provincia";
-            this.PROV.Width = 130;
+            this.cmbProvincia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbProvincia.Location = new System.Drawing.Point(70, 42);
+            this.cmbProvincia.Name = "cmbProvincia";
+            this.cmbProvincia.Size = new System.Drawing.Size(170, 21);
+            this.cmbProvincia.TabIndex = 3;
+            this.cmbProvincia.SelectedIndexChanged += new System.EventHandler(this.cmbProvincia_SelectedIndexChanged);
             // 
             // listaComu
             // 
@@ -87,10 +78,10 @@ namespace dordavel
             this.NOME});
             this.listaComu.FullRowSelect = true;
             this.listaComu.HideSelection = false;
-            this.listaComu.Location = new System.Drawing.Point(222, 42);
+            this.listaComu.Location = new System.Drawing.Point(12, 72);
             this.listaComu.Name = "listaComu";
-            this.listaComu.Size = new System.Drawing.Size(250, 250);
-            this.listaComu.TabIndex = 3;
+            this.listaComu.Size = new System.Drawing.Size(228, 220);
+            this.listaComu.TabIndex = 4;
             this.listaComu.UseCompatibleStateImageBehavior = false;
             this.listaComu.View = System.Windows.Forms.View.Details;
             this.listaComu.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.listaComu_ItemChecked);
@@ -103,16 +94,16 @@ namespace dordavel
             // NOME
             // 
             this.NOME.Text = "Comune";
-            this.NOME.Width = 160;
+            this.NOME.Width = 140;
             // 
             // salva
             // 
             this.salva.Image = global::dordavel.Properties.Resources.salva;
             this.salva.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.salva.Location = new System.Drawing.Point(408, 300);
+            this.salva.Location = new System.Drawing.Point(176, 300);
             this.salva.Name = "salva";
             this.salva.Size = new System.Drawing.Size(64, 25);
-            this.salva.TabIndex = 4;
+            this.salva.TabIndex = 5;
             this.salva.Text = "Salva";
             this.salva.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.salva.UseVisualStyleBackColor = true;
@@ -125,7 +116,7 @@ namespace dordavel
             this.chiudi.Location = new System.Drawing.Point(12, 300);
             this.chiudi.Name = "chiudi";
             this.chiudi.Size = new System.Drawing.Size(64, 25);
-            this.chiudi.TabIndex = 5;
+            this.chiudi.TabIndex = 6;
             this.chiudi.Text = "Chiudi";
             this.chiudi.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.chiudi.UseVisualStyleBackColor = true;
@@ -135,10 +126,11 @@ namespace dordavel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 336);
+            this.ClientSize = new System.Drawing.Size(252, 336);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.cmbUtente);
-            this.Controls.Add(this.listaProv);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbProvincia);
             this.Controls.Add(this.listaComu);
             this.Controls.Add(this.salva);
             this.Controls.Add(this.chiudi);
@@ -159,9 +151,8 @@ namespace dordavel
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cmbUtente;
-        private System.Windows.Forms.ListView listaProv;
-        private System.Windows.Forms.ColumnHeader IP;
-        private System.Windows.Forms.ColumnHeader PROV;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbProvincia;
         private System.Windows.Forms.ListView listaComu;
         private System.Windows.Forms.ColumnHeader CF;
         private System.Windows.Forms.ColumnHeader NOME;

@@ -16,6 +16,8 @@ namespace dordavel
         private List<string> scelti = new List<string>();
         // True while the municipality list is being filled, so ItemChecked does not touch scelti.
         private bool riempio = false;
+        // Istat codes of the provinces listed in cmbProvincia, in the same order.
+        private List<int> province = new List<int>();
 
         public frm_associa_comune()
         {
@@ -52,17 +54,15 @@ namespace dordavel
                 cmbUtente.Items.Add(mio_padre.gis.rs_get_fs("nome_utente"));
                 mio_padre.gis.rs_goto_next();
             }
-            // One row per province (istat code, name).
-            List<string> viste = new List<string>();
+            // One entry per province, its istat code kept at the same index in province.
             mio_padre.gis.context_set_ext("ll_lista_comuni", 0, 1, "");
             while (mio_padre.gis.rs_eof() == 0)
             {
-                string ip = mio_padre.gis.rs_get_fl("ip").ToString("000");
-                if (!viste.Contains(ip))
+                int ip = mio_padre.gis.rs_get_fl("ip");
+                if (!province.Contains(ip))
                 {
-                    viste.Add(ip);
-                    ListViewItem ds = listaProv.Items.Add(ip);
-                    ds.SubItems.Add(mio_padre.gis.rs_get_fs("prov"));
+                    province.Add(ip);
+                    cmbProvincia.Items.Add(mio_padre.gis.rs_get_fs("prov"));
                 }
                 mio_padre.gis.rs_goto_next();
             }
@@ -102,7 +102,7 @@ namespace dordavel
             riempi_comuni();
         }
 
-        private void listaProv_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbProvincia_SelectedIndexChanged(object sender, EventArgs e)
         {
             riempi_comuni();
         }
@@ -114,9 +114,9 @@ namespace dordavel
         {
             riempio = true;
             listaComu.Items.Clear();
-            if (listaProv.SelectedItems.Count > 0)
+            if (cmbProvincia.SelectedIndex >= 0)
             {
-                int ip = int.Parse(listaProv.SelectedItems[0].Text);
+                int ip = province[cmbProvincia.SelectedIndex];
                 mio_padre.gis.context_set_ext("ll_lista_comuni", 0, 1, "");
                 while (mio_padre.gis.rs_eof() == 0)
                 {

@@ -67,8 +67,7 @@ namespace dordavel.Tests
                 {
                     Assert.IsType<frm_associa_comune>(d);
                     Sessione.campo<ComboBox>(d, "cmbUtente").SelectedItem = "ADMIN";
-                    Sessione.campo<ListView>(d, "listaProv").Items[0].Selected = true;
-                    Application.DoEvents();
+                    Sessione.campo<ComboBox>(d, "cmbProvincia").SelectedItem = "PROVINCIA DEMO";
                     ListView comu = Sessione.campo<ListView>(d, "listaComu");
                     Assert.Equal(new[] { "Z901|ALFATERRA", "Z902|BORGOBETA" }, righe(comu));
                     Assert.True(comu.Items.Cast<ListViewItem>().All(i => i.Checked));
