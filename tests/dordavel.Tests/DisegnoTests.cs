@@ -228,29 +228,22 @@ namespace dordavel.Tests
         {
             prova(f =>
             {
+                // Code, extended code, mixed-use codes, number and area (ha.a.m²) of the selection.
+                string[] etichette = { "codice_sel", "codice_est", "lblPromiscua", "lbl_num_sel", "lbl_supe_sel" };
+                Func<IEnumerable<string>> riepilogo = () => etichette.Select(e => testo(f, e));
                 mappa(f).clic_mappa(1280, 2030, 0);
-                Assert.Equal("420", testo(f, "codice_sel"));
-                Assert.Equal("2231", testo(f, "codice_est"));
-                Assert.Equal("420,430", testo(f, "lblPromiscua"));
-                Assert.Equal("1", testo(f, "lbl_num_sel"));
-                Assert.Equal("01.46.00", testo(f, "lbl_supe_sel"));
-
+                Assert.Equal(new[] { "420", "2231", "420,430", "1", "01.46.00" }, riepilogo());
                 mappa(f).clic_mappa(1050, 2030, 0);
-                Assert.Equal("+", testo(f, "codice_sel"));
-                Assert.Equal("+", testo(f, "codice_est"));
-                Assert.Equal("+", testo(f, "lblPromiscua"));
-                Assert.Equal("2", testo(f, "lbl_num_sel"));
-                Assert.Equal("04.46.00", testo(f, "lbl_supe_sel"));
+                Assert.Equal(new[] { "+", "+", "+", "2", "04.46.00" }, riepilogo());
 
                 // A second click on a selected polygon takes it out.
                 mappa(f).clic_mappa(1050, 2030, 0);
-                Assert.Equal("420", testo(f, "codice_sel"));
-                Assert.Equal("1", testo(f, "lbl_num_sel"));
+                Assert.Equal(new[] { "420", "2231", "420,430", "1", "01.46.00" }, riepilogo());
 
                 // The right button clears the selection.
                 mappa(f).clic_mappa(1050, 2030, 1);
                 Assert.Equal(0, f.gis.context_count("ll_suolo_picked"));
-                Assert.Equal("", testo(f, "codice_sel") + testo(f, "lbl_num_sel") + testo(f, "lblPromiscua"));
+                Assert.Equal(new[] { "", "", "", "", "" }, riepilogo());
             });
         }
 
