@@ -366,15 +366,17 @@ namespace dordavel {
          // .Length checks never throw.
          costanti.percorso_locale_orto = (string)rk2.GetValue("path_ortofoto");
          if (costanti.percorso_locale_orto == null) { costanti.percorso_locale_orto = ""; }
+         costanti.percorso_driver_ecw = (string)rk2.GetValue("driver_ecw");
+         if (costanti.percorso_driver_ecw == null) { costanti.percorso_driver_ecw = ""; }
          costanti.percorso_locale_ecw = (string)rk2.GetValue("path_ecw");
-         if (costanti.percorso_locale_ecw == null) { costanti.percorso_locale_ecw = ""; }
+         if (costanti.percorso_locale_ecw == null || costanti.percorso_locale_ecw.Length == 0) { costanti.percorso_locale_ecw = ""; }
          else {
             // A stored ECW path switches the first view to local ECW at once. The existence check
             // runs after this, in initialize_gis.
             attiva_ortofoto_ecw();
          }
          costanti.percorso_locale_ecw_alt = (string)rk2.GetValue("path_ecw_alt");
-         if (costanti.percorso_locale_ecw_alt == null) { costanti.percorso_locale_ecw_alt = ""; }
+         if (costanti.percorso_locale_ecw_alt == null || costanti.percorso_locale_ecw_alt.Length == 0) { costanti.percorso_locale_ecw_alt = ""; }
          else {
             attiva_ortofoto_ecw_alt();
          }

@@ -387,6 +387,49 @@ namespace dordavel.Tests
         }
 
         [Fact]
+        public void a_new_main_window_reads_back_the_ecw_settings()
+        {
+            string orto = Directory.CreateDirectory(Path.Combine(cartella, "orto")).FullName;
+            string ecw = Directory.CreateDirectory(Path.Combine(cartella, "ecw_locali")).FullName;
+            string driver = Directory.CreateDirectory(Path.Combine(cartella, "driver")).FullName;
+            Form1 f = avvia(login("admin", "admin"));
+            try
+            {
+                con_dialoghi(() => premi(f, "impostaPosizioneOrtofotoLocaliToolStripMenuItem_Click"), scegli_cartella(orto));
+            }
+            finally
+            {
+                chiudi_programma(f);
+            }
+            // Only the photo folder was set: the ECW paths were stored empty, so no local ECW.
+            Form1 g = null;
+            con_dialoghi(() => g = new Form1());
+            Assert.Equal("", costanti.percorso_locale_ecw);
+            Assert.NotEqual("ECW Loc", g.txtVolo.Text);
+            Assert.NotEqual("ECW Loc", campo<ToolStripLabel>(g, "txtVoloInfra").Text);
+            g.Dispose();
+
+            f = avvia(login("admin", "admin"));
+            try
+            {
+                con_dialoghi(() => premi(f, "impostaPosizioneDriverECWToolStripMenuItem_Click"), scegli_cartella(driver));
+                con_dialoghi(() => premi(f, "impostaPosizioneOrtofotoECWToolStripMenuItem_Click"), scegli_cartella(ecw));
+            }
+            finally
+            {
+                chiudi_programma(f);
+            }
+            costanti.percorso_driver_ecw = "";
+            List<string> r = null;
+            con_dialoghi(() => g = new Form1());
+            r = mappa(g).chiamate_registrate;
+            Assert.Equal(driver + @"\", costanti.percorso_driver_ecw);
+            Assert.Contains("raster_set_driver(ECW, " + driver + @"\)", r);
+            Assert.Equal("ECW Loc", g.txtVolo.Text);
+            g.Dispose();
+        }
+
+        [Fact]
         public void a_municipality_worked_as_a_whole_loads_its_plants()
         {
             // Issue 8: the drain loop left the answer of pian_graf_foglio_all unread.
