@@ -19,6 +19,9 @@ namespace dordavel.Tests
     {
         const string residuo_non_visto = "Attenzione, non hai controllato il suolo residuo.";
         const string altro_foglio = "Il file salvato non è realtivo al foglio corrente.\nFoglio salvato: ALFATERRA (PD) foglio 12";
+        /// <summary>Key, code and area of the demo soil, and with the strip of parcel 2 drawn.</summary>
+        static readonly string[] suolo_demo = { "1 210 30000", "2 420 14600", "3 410 30000" };
+        static readonly string[] suolo_con_striscia = suolo_demo.Concat(new[] { "4 0 15000" }).ToArray();
 
         static lordeLix.meltetia_control mappa(Form1 f)
         {
@@ -33,6 +36,12 @@ namespace dordavel.Tests
             for (int i = 0; i + 2 < xy.Length; i += 2)
                 mappa(f).clic_mappa(xy[i], xy[i + 1], 0);
             mappa(f).doppio_clic_mappa(xy[xy.Length - 2], xy[xy.Length - 1], 0);
+        }
+
+        /// <summary>Draws the uncovered strip of parcel 2 (x 1300-1400, y 2000-2150).</summary>
+        static void disegna_striscia(Form1 f)
+        {
+            disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
         }
 
         /// <summary>Key, code and rounded area of each soil polygon.</summary>
@@ -126,9 +135,9 @@ namespace dordavel.Tests
 
                 // The uncovered strip of parcel 2, then a polygon across the top edge of the sheet:
                 // its part over soil 3 is cut away, the 200 x 40 left lies over external soil 9003.
-                disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
+                disegna_striscia(f);
                 disegna(f, 1000, 2280, 1200, 2280, 1200, 2340, 1000, 2340);
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000", "4 0 15000", "5 0 8000" }, suolo(f));
+                Assert.Equal(suolo_con_striscia.Concat(new[] { "5 0 8000" }), suolo(f));
                 Sessione.con_dialoghi(() => Sessione.premi(f, "percentuale_completamento_Click"));
                 // Only the 20 x 20 hole is left of the work area (99.6%), 30800 of the sheet (74.4%).
                 Assert.Equal(new[] { "Percentuale di completamento area lav: 100%\nPercentuale di completamento foglio: 75%\nSovrapposizioni con suolo esterno: 8000 Mq" },
@@ -324,7 +333,7 @@ namespace dordavel.Tests
             Form1 f = Sessione.foglio_aperto();
             try
             {
-                disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
+                disegna_striscia(f);
                 if (stato != "B")
                     controlla_residuo(f);
                 frm_scrivi_nota nota = null;
@@ -344,7 +353,7 @@ namespace dordavel.Tests
                 }
                 else
                     Assert.Equal(new[] { "", "", "" }, riga.Skip(9).Take(3));
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000", "4 0 15000" }, suolo(f));
+                Assert.Equal(suolo_con_striscia, suolo(f));
                 Assert.Equal(2, f.gis.context_count("suolo_promiscuo"));
                 Assert.Equal(2, f.gis.context_count("ll_tare"));
                 // A sheet loaded again wants the residual soil checked again.
@@ -358,7 +367,7 @@ namespace dordavel.Tests
                 f.gis.context_clear("ll_suolo");
                 Sessione.con_dialoghi(() => Sessione.premi(f, "reloadprimaDiSalvareToolStripMenuItem_Click"));
                 Assert.Empty(Sessione.messaggi);
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000", "4 0 15000" }, suolo(f));
+                Assert.Equal(suolo_con_striscia, suolo(f));
             }
             finally
             {
@@ -393,7 +402,7 @@ namespace dordavel.Tests
             Form1 f = Sessione.foglio_aperto();
             try
             {
-                disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
+                disegna_striscia(f);
                 // No residual check is needed to report a sheet.
                 frm_scrivi_nota nota = null;
                 Sessione.con_dialoghi(() => Sessione.premi(f, "toolStripButton4_Click"), scrivi_nota("Ortofoto sfocata", n => nota = n));
@@ -404,7 +413,7 @@ namespace dordavel.Tests
                 string[] riga = ricarica_foglio(f, 1, Sessione.rispondi("Yes"));
                 Assert.Equal("Non hai salvato, vuoi continuare?", Sessione.messaggi[0]);
                 Assert.Equal(new[] { "1", "I", "1", "Ortofoto sfocata", "In lav" }, riga.Take(5));
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000" }, suolo(f));
+                Assert.Equal(suolo_demo, suolo(f));
             }
             finally
             {
@@ -446,7 +455,7 @@ namespace dordavel.Tests
             {
                 foreach (string s in new[] { "current", "suolo", "promiscuo", "tare" })
                     File.Delete(costanti.percorso_locale + "snerefresh." + s + ".save");
-                disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
+                disegna_striscia(f);
                 Sessione.premi(f, "salvaTemporaneoToolStripMenuItem_Click");
                 Assert.Equal("1", File.ReadAllLines(costanti.percorso_locale + "snerefresh.current.save")[0]);
                 foreach (string s in new[] { "suolo", "promiscuo", "tare" })
@@ -458,7 +467,7 @@ namespace dordavel.Tests
                 Sessione.con_dialoghi(() => Sessione.premi(f, "reloadTemporaneoToolStripMenuItem_Click"));
                 Assert.Empty(Sessione.messaggi);
                 // Keys, codes and geometry come back as they were saved.
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000", "4 0 15000" }, suolo(f));
+                Assert.Equal(suolo_con_striscia, suolo(f));
                 Assert.Equal(2, f.gis.context_count("suolo_promiscuo"));
                 f.gis.context_set("suolo_promiscuo");
                 Assert.True(f.gis.rs_index_seek("2") > 0);
@@ -504,7 +513,7 @@ namespace dordavel.Tests
                 Assert.Equal(new[] { "Il percorso locale dell'esportazione non è valido." }, Sessione.messaggi);
 
                 costanti.percorso_locale_salvataggio_tmp = cartella + Path.DirectorySeparatorChar;
-                disegna(f, 1300, 2000, 1400, 2000, 1400, 2150, 1300, 2150);
+                disegna_striscia(f);
                 Sessione.premi(f, "esportaToolStripMenuItem_Click");
                 // One set of four files named after the sheet and the time of the export.
                 string[] file = Directory.GetFiles(cartella).Select(Path.GetFileName).OrderBy(n => n).ToArray();
@@ -517,7 +526,7 @@ namespace dordavel.Tests
                 f.gis.context_clear("ll_suolo");
                 Sessione.con_dialoghi(() => Sessione.premi(f, "importaToolStripMenuItem_Click"), apri_file(Path.Combine(cartella, nome)));
                 Assert.Empty(Sessione.messaggi);
-                Assert.Equal(new[] { "1 210 30000", "2 420 14600", "3 410 30000", "4 0 15000" }, suolo(f));
+                Assert.Equal(suolo_con_striscia, suolo(f));
 
                 Sessione.con_dialoghi(() => Sessione.premi(f, "comandi_lavora_c_Click"), Sessione.rispondi("Yes"), Sessione.scegli("ALFATERRA", 2, false));
                 int soil = f.gis.context_count("ll_suolo");
