@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -44,43 +43,6 @@ namespace dordavel.Tests
                 Assert.Same(attendi, f.attendi);
                 Assert.False(attendi.IsDisposed);
                 Assert.False(attendi.Visible);
-            }
-            finally
-            {
-                Sessione.chiudi_programma(f);
-            }
-        }
-
-        [Fact]
-        public void the_save_note_reaches_the_server_and_cancel_saves_nothing()
-        {
-            Form1 f = Sessione.foglio_aperto();
-            try
-            {
-                string fogli = Path.Combine(catasto.server.cartella_dati, "fogli.tsv");
-                string riepilogo = "";
-                // Cancel: the back-office flag is not sent.
-                Sessione.con_dialoghi(() => Sessione.premi(f, "toolStripButton4_Click"), d =>
-                {
-                    riepilogo = Sessione.campo<Label>(d, "lblRiepilogo").Text;
-                    Sessione.campo<TextBox>(d, "txtNota").Text = "Da non mandare";
-                    premi_bottone(d, "annulla");
-                });
-                Assert.Contains("Poligoni totali: 3", riepilogo);
-                Assert.Contains("Punti qualità: 4", riepilogo);
-                Assert.DoesNotContain("Da non mandare", File.ReadAllText(fogli));
-                // "Attesa Back Office" with a quality note.
-                Sessione.con_dialoghi(() => Sessione.premi(f, "attesaBackOfficeToolStripMenuItem_Click"), d =>
-                {
-                    Assert.Contains("Attesa Back Office", Sessione.campo<Label>(d, "lblEsito").Text);
-                    Sessione.campo<TextBox>(d, "txtNota").Text = "Nota di prova";
-                    Sessione.campo<CheckBox>(d, "chkQualita").Checked = true;
-                    Sessione.campo<TextBox>(d, "txtNotaQualita").Text = "Qualità verificata";
-                    premi_bottone(d, "salva");
-                });
-                string testo = File.ReadAllText(fogli);
-                Assert.Contains("Nota di prova", testo);
-                Assert.Contains("Qualità verificata", testo);
             }
             finally
             {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using lordeLix;
 using Xunit;
+using static dordavel.Tests.Sessione;
 
 namespace dordavel.Tests
 {
@@ -19,11 +20,6 @@ namespace dordavel.Tests
         const int tasto_1 = 49, tasto_2 = 50, tasto_3 = 51, tasto_D = 68, tasto_E = 69, tasto_F = 70,
             tasto_S = 83, tasto_T = 84, tasto_U = 85, num_piu = 107, num_meno = 109;
 
-        static meltetia_control mappa(Form1 f)
-        {
-            return (meltetia_control)f.gis.GetOcx();
-        }
-
         static void clicca(Form1 f, string bottone)
         {
             Sessione.campo<ToolStripItem>(f, bottone).PerformClick();
@@ -33,13 +29,6 @@ namespace dordavel.Tests
         {
             mappa(f).premi_tasto(vk);
             mappa(f).rilascia_tasto(vk);
-        }
-
-        /// <summary>Clicks each vertex in turn, then double clicks the last one.</summary>
-        static void traccia(Form1 f, params double[] xy)
-        {
-            for (int i = 0; i < xy.Length; i += 2) mappa(f).clic_mappa(xy[i], xy[i + 1], 0);
-            mappa(f).doppio_clic_mappa(xy[xy.Length - 2], xy[xy.Length - 1], 0);
         }
 
         /// <summary>A click on an item of the codes menu. Mono's PerformClick does not reach the

@@ -23,19 +23,12 @@ namespace dordavel.Tests
         static readonly string[] suolo_demo = { "1 210 30000", "2 420 14600", "3 410 30000" };
         static readonly string[] suolo_con_striscia = suolo_demo.Concat(new[] { "4 0 15000" }).ToArray();
 
-        static lordeLix.meltetia_control mappa(Form1 f)
-        {
-            return (lordeLix.meltetia_control)f.gis.GetOcx();
-        }
-
         /// <summary>Draws a soil polygon as the operator does: "Disegna poligono (ritagliato)",
         /// a click on each vertex, a double click on the last.</summary>
         static void disegna(Form1 f, params double[] xy)
         {
             Sessione.premi(f, "draw_polygon_Click");
-            for (int i = 0; i + 2 < xy.Length; i += 2)
-                mappa(f).clic_mappa(xy[i], xy[i + 1], 0);
-            mappa(f).doppio_clic_mappa(xy[xy.Length - 2], xy[xy.Length - 1], 0);
+            Sessione.traccia(f, xy);
         }
 
         /// <summary>Draws the uncovered strip of parcel 2 (x 1300-1400, y 2000-2150).</summary>
@@ -265,7 +258,7 @@ namespace dordavel.Tests
                 Sessione.premi(f, "insfo_segm_Click");
                 classifica_selezione c = Sessione.campo<classifica_selezione>(f, "frmclassifica");
                 Assert.True(c.Visible);
-                mappa(f).clic_mappa(1100, 2050, 0);
+                Sessione.mappa(f).clic_mappa(1100, 2050, 0);
                 Assert.Equal(1, f.gis.context_count("ll_suolo_picked"));
                 Assert.Equal("210", Sessione.campo<Label>(c, "label9").Text);
                 Assert.Equal("30000 Mq", Sessione.campo<Label>(c, "superficie").Text);
@@ -283,7 +276,7 @@ namespace dordavel.Tests
                 Assert.Empty(Sessione.messaggi);
                 Assert.Equal(new[] { "3 410 30000", "4 420 44600" }, suolo(f));
 
-                mappa(f).clic_mappa(1100, 2200, 0);
+                Sessione.mappa(f).clic_mappa(1100, 2200, 0);
                 Assert.Equal("410", Sessione.campo<Label>(c, "label9").Text);
                 c.Close();
                 Assert.False(c.Visible);

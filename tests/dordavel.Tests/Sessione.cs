@@ -24,6 +24,19 @@ namespace dordavel.Tests
             return (T)o.GetType().GetField(nome, tutti).GetValue(o);
         }
 
+        /// <summary>The map control behind the program's gis, for clicks, drags and keys.</summary>
+        public static lordeLix.meltetia_control mappa(Form1 f)
+        {
+            return (lordeLix.meltetia_control)f.gis.GetOcx();
+        }
+
+        /// <summary>Clicks on each vertex, then a double click on the last, as a drawing ends.</summary>
+        public static void traccia(Form1 f, params double[] xy)
+        {
+            for (int i = 0; i + 2 < xy.Length; i += 2) mappa(f).clic_mappa(xy[i], xy[i + 1], 0);
+            mappa(f).doppio_clic_mappa(xy[xy.Length - 2], xy[xy.Length - 1], 0);
+        }
+
         /// <summary>Runs a private handler of a form as its menu item or button would.</summary>
         public static void premi(object o, string gestore)
         {

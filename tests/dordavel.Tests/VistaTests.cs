@@ -47,11 +47,6 @@ namespace dordavel.Tests
             Directory.Delete(cartella, true);
         }
 
-        static lordeLix.meltetia_control mappa(Form1 f)
-        {
-            return (lordeLix.meltetia_control)f.gis.GetOcx();
-        }
-
         /// <summary>The calls the control only records (styles, themes, rasters) made by azione.</summary>
         static List<string> registrate(Form1 f, Action azione)
         {
