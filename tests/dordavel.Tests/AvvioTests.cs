@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +25,23 @@ namespace dordavel.Tests
             {
                 Sessione.chiudi_programma(f);
             }
+        }
+
+        [Fact]
+        public void prep_foto_starts_the_same_main_window_with_its_login()
+        {
+            Sessione.dati_nuovi();
+            MethodInfo main = Assembly.Load("prep_foto").GetType("prep_foto.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            Form1 principale = null;
+            Sessione.con_dialoghi(() => main.Invoke(null, null), d =>
+            {
+                Assert.IsType<FrmLogin>(d);
+                d.Close();
+                principale = Application.OpenForms.OfType<Form1>().First();
+                principale.BeginInvoke((Action)principale.Close);
+            });
+            Assert.NotNull(principale);
+            Assert.Equal(15, Sessione.campo<CheckedListBox>(principale, "list_layer").Items.Count);
         }
 
         [Fact]
