@@ -3,6 +3,7 @@
 // assembly as 001's wrapper, takes its place (warning CS0436). It holds only what 001 and
 // Form1.8.cs use. EndInit does what COM activation does: it creates the class of this assembly
 // whose [Guid] is the clsid, hosts it when it is a Control, then attaches interfaces and sink.
+// Focus given to the host passes on to the hosted control, as with a real ActiveX host.
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -91,6 +92,14 @@ namespace System.Windows.Forms
             }
             AttachInterfaces();
             CreateSink();
+        }
+
+        /// <summary>As an ActiveX host does, the focus passes on to the hosted control.</summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            Control c = ocx as Control;
+            if (c != null) c.Focus();
         }
 
         protected override void Dispose(bool disposing)

@@ -208,7 +208,6 @@ namespace dordavel
             // 
             // button2
             // 
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button2.Image = global::dordavel.Properties.Resources.lavora;
             this.button2.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.button2.Location = new System.Drawing.Point(470, 388);
@@ -235,7 +234,6 @@ namespace dordavel
             // 
             // button1
             // 
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button1.Image = global::dordavel.Properties.Resources.lavora;
             this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.button1.Location = new System.Drawing.Point(593, 388);

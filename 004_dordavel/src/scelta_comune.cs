@@ -529,6 +529,7 @@ namespace dordavel
                 scelte_utente.tavola = int.Parse(this.listaFogli.SelectedItems[0].SubItems[0].Text);
                 scelte_utente.foglio = int.Parse(this.listaFogli.SelectedItems[0].SubItems[5].Text);
                 //
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
@@ -559,9 +560,9 @@ namespace dordavel
 
         private void scelta_comune_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is vetoed only for an OK result while the flag is set, so a failed lock
-            // keeps the dialog open after either "Lavora" button (both have DialogResult OK).
-            // Cancel or the close box leaves DialogResult not OK and always closes.
+            // Closing is vetoed only for an OK result while the flag is set. The "Lavora" buttons
+            // carry no DialogResult: vai_a_lavorare sets OK only once the lock is taken, so a
+            // failed lock keeps the dialog open. The close box always closes.
             if (fermi_tutti && this.DialogResult == DialogResult.OK)
             {
                 e.Cancel = true;

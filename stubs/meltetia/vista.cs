@@ -449,7 +449,7 @@ namespace lordeLix
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (trascinando) { trascinando = false; return; }
+            if (trascinando) return;   // MouseClick comes before MouseUp: the drag ends in OnMouseUp
             double x, y;
             mappa_da_pixel(e.X, e.Y, out x, out y);
             clic_mappa(x, y, (byte)(e.Button == MouseButtons.Left ? 0 : 1));

@@ -98,15 +98,7 @@ namespace dordavel.Tests
             try
             {
                 // ROSSI holds the lock of ALFATERRA table 2 (id_foglio 2).
-                string file = Path.Combine(catasto.server.cartella_dati, "fogli.tsv");
-                string[] linee = File.ReadAllLines(file);
-                int col = linee[0].Split('\t').ToList().IndexOf("bloccato");
-                for (int i = 1; i < linee.Length; i++)
-                {
-                    string[] celle = linee[i].Split('\t');
-                    if (celle[0] == "2") { celle[col] = "ROSSI"; linee[i] = string.Join("\t", celle); }
-                }
-                File.WriteAllLines(file, linee);
+                Sessione.blocca(2, "ROSSI");
 
                 List<string> prima = null, dopo = null;
                 Sessione.con_dialoghi(() => Sessione.premi(f, "sbloccaFogliToolStripMenuItem_Click"), d =>

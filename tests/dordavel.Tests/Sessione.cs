@@ -200,5 +200,19 @@ namespace dordavel.Tests
         {
             con_dialoghi(() => { f.Close(); f.Dispose(); });
         }
+
+        /// <summary>Writes the user holding the lock of a sheet into the server's files.</summary>
+        public static void blocca(int id_foglio, string utente)
+        {
+            string file = Path.Combine(catasto.server.cartella_dati, "fogli.tsv");
+            string[] linee = File.ReadAllLines(file);
+            int col = linee[0].Split('\t').ToList().IndexOf("bloccato");
+            for (int i = 1; i < linee.Length; i++)
+            {
+                string[] celle = linee[i].Split('\t');
+                if (celle[0] == id_foglio.ToString()) { celle[col] = utente; linee[i] = string.Join("\t", celle); }
+            }
+            File.WriteAllLines(file, linee);
+        }
     }
 }
