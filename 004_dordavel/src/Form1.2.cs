@@ -383,6 +383,8 @@ namespace dordavel {
          // The temporary save path is read here but is not written back by set_photo_path.
          costanti.percorso_locale_salvataggio_tmp = (string)rk2.GetValue("path_salva_tmp");
          if (costanti.percorso_locale_salvataggio_tmp == null) { costanti.percorso_locale_salvataggio_tmp = ""; }
+         rk2.Close();
+         rk1.Close();
       }
 
       void set_photo_path() {
@@ -399,6 +401,8 @@ namespace dordavel {
          rk2.SetValue("path_ecw", costanti.percorso_locale_ecw);
          rk2.SetValue("path_ecw_alt", costanti.percorso_locale_ecw_alt);
          rk2.SetValue("driver_ecw", costanti.percorso_driver_ecw);
+         rk2.Close();
+         rk1.Close();
       }
 
       void attiva_ortofoto_ecw_alt() {

@@ -458,7 +458,7 @@ namespace dordavel
             filtro.Append(";ext_y1:" + y1.ToString(new CultureInfo("en-US")));
             filtro.Append(";ext_x2:" + x2.ToString(new CultureInfo("en-US")));
             filtro.Append(";ext_y2:" + y2.ToString(new CultureInfo("en-US")));
-            filtro.Append("pixel_value:1");
+            filtro.Append(";pixel_value:1");
 
 
             // creare un layer temporaneo

@@ -606,7 +606,7 @@ namespace dordavel
             p_buf.Append(";ext_y1" + ":" + y1.ToString(new System.Globalization.CultureInfo("en-US")));
             p_buf.Append(";ext_x2" + ":" + x2.ToString(new System.Globalization.CultureInfo("en-US")));
             p_buf.Append(";ext_y2" + ":" + y2.ToString(new System.Globalization.CultureInfo("en-US")));
-            p_buf.Append("pixel_value:1");
+            p_buf.Append(";pixel_value:1");
             StringBuilder options = new StringBuilder("",200);
             options.Append("type:olicount;");
             options.Append(String.Format("th_min:{0};", ot_th_min));

@@ -604,8 +604,8 @@ namespace dordavel
             {
                 gis.context_set("ll_qualita");
                 gis.layer_delete_ntt_list(istore);
-                gis.bin_store_free(istore);
             }
+            gis.bin_store_free(istore);
             // Each drag adds an origin point O and a destination point D that share the number
             // chosen from the toolbar (1 to 4).
             gis.layer_insert_point(0, e.map_x1, e.map_y1);
@@ -910,7 +910,7 @@ namespace dordavel
 
         private void clearGeometriesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            gis.context_apply("ll_aziende", "decompose");
+            gis.context_apply("vectorialized", "decompose");
             gis.context_apply("vectorialized", "sup_compose:" + 150);
             gis.render();
 

@@ -63,6 +63,8 @@ namespace dordavel
 				init= Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software");
 				second=init.CreateSubKey(basekey);
 				second.SetValue("path_salva_tmp", costanti.percorso_locale_salvataggio_tmp);
+				second.Close();
+				init.Close();
 			}
 		}
 

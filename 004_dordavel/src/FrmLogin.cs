@@ -220,6 +220,8 @@ namespace dordavel
                 chkLocal.Visible = true;
                 textIp.Visible = true;
             }
+            regapp.Close();
+            regkey.Close();
         }
 
         private void do_login_Click(object sender, EventArgs e)
@@ -263,7 +265,7 @@ namespace dordavel
             mio_padre.gis.rs_bind("rs_id_indirizzo", "ll_id_indirizzo");
 
             // The buffer carries the upper-cased user name and the work id as the arguments of the
-            // "ruolo_utente" call. It is freed only on the ok == 2 path.
+            // "ruolo_utente" call. It is freed on both paths below.
             int hbin = mio_padre.gis.bin_store_create(1);
             mio_padre.gis.bin_store_ins_string(hbin, txtNome.Text.ToUpper(), txtNome.Text.Length);
             mio_padre.gis.bin_store_ins_long(hbin, costanti.id_lavoro);
@@ -306,6 +308,8 @@ namespace dordavel
                     }
                     else
                         regapp.SetValue("esteso", "NO");
+                    regapp.Close();
+                    regkey.Close();
                 }
             }
             // If the server is not open, ok stays 0. That matches none of the codes below and goes
@@ -371,8 +375,11 @@ namespace dordavel
                 {
                     MessageBox.Show("L'utente indicato non ha un 'RUOLO' per questa applicazione.", "Avviso",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // After this close the handle and server_opened keep their values.
+                    // The state is reset as after a refused login, so the next attempt reopens the
+                    // server.
                     mio_padre.gis.remote_server_close(mio_padre.remote_server_catasto);
+                    mio_padre.remote_server_catasto = 0;
+                    mio_padre.server_opened = false;
                 }
 
                 mio_padre.gis.context_set_ext("ll_id_indirizzo", 0, 1, "");
@@ -385,6 +392,7 @@ namespace dordavel
             {
                 // A non-2 result closes the server and resets the state, so the next attempt
                 // reopens it from the start.
+                mio_padre.gis.bin_store_free(hbin);
                 if (mio_padre.remote_server_catasto != 0)
                 {
                     mio_padre.gis.remote_server_close(mio_padre.remote_server_catasto);

@@ -50,11 +50,11 @@ using System.Windows.Forms;
             listviewX = (ListViewItem)x;
             listviewY = (ListViewItem)y;
 
-            // An item with fewer subitems than the sort column compares as equal, so short rows
-            // keep no fixed place instead of throwing.
+            // An item with fewer subitems than the sort column comes before the full ones and
+            // equals the other short ones, so the order stays consistent instead of throwing.
             if (listviewX.SubItems.Count <= ColumnToSort ||
                 listviewY.SubItems.Count <= ColumnToSort)
-                return 0;
+                return (listviewX.SubItems.Count > ColumnToSort ? 1 : 0) - (listviewY.SubItems.Count > ColumnToSort ? 1 : 0);
 
             // Compare the two items
             compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);

@@ -212,8 +212,11 @@ namespace dordavel
                     }
 
                     tmp_img_y++;
-                    pbarr.Value = pbarr.Value + 1;
-                    lblprogress.Text = "Download " + tmp_img_y.ToString() + " / " + pbarr.Maximum.ToString();
+                    if (lblprogress != null)
+                    {
+                        pbarr.Value = pbarr.Value + 1;
+                        lblprogress.Text = "Download " + tmp_img_y.ToString() + " / " + pbarr.Maximum.ToString();
+                    }
                     Application.DoEvents();
                     if (!System.IO.File.Exists(percorso_file + img_file[0]+img_file[1]+@"\"+ img_file.Substring(2, 4) + @"\" + img_file))
                     {
@@ -311,9 +314,9 @@ namespace dordavel
                 dx = np * (size_img_x * unitsPerPixel) + xconstant;
                 
             }
-            // lblprogress is dereferenced here and in the drawing loop even when null. The null
-            // checks protect only the counting pass and the final reset.
-            lblprogress.Text = "Rendering";
+            // With no status label there is no progress to show, here as in the loops above.
+            if (lblprogress != null)
+                lblprogress.Text = "Rendering";
             Application.DoEvents();
             gis.render();
             if (lblprogress != null)

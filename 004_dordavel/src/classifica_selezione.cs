@@ -89,9 +89,9 @@ namespace dordavel {
             VD_g = avg_color.BackColor.G;
             VD_b = avg_color.BackColor.B;
 
-            IR_r = avg_color.BackColor.R;
-            IR_g = avg_color.BackColor.G;
-            IR_b = avg_color.BackColor.B;
+            IR_r = iravg_color.BackColor.R;
+            IR_g = iravg_color.BackColor.G;
+            IR_b = iravg_color.BackColor.B;
 
             // int.Parse throws FormatException on empty or non-numeric text. These boxes are
             // editable, so whatever the user has typed is what gets voted on.
@@ -120,20 +120,21 @@ namespace dordavel {
 
             decisione.Clear();
             // Runs once per distinct parameter, so each feature votes that many times. Only the
-            // relative vote counts matter.
+            // relative vote counts matter. Each feature is weighted by its own total; a parameter
+            // with no rows has none (0), and no row of it can match.
             foreach (DictionaryEntry item in occorrenze){
-                decidi_codice("O1B", VD_b, (int)item.Value);
-                decidi_codice("O1G", VD_g, (int)item.Value);
-                decidi_codice("O1R", VD_r, (int)item.Value);
-                decidi_codice("O1SR", ST_r, (int)item.Value);
-                decidi_codice("O1SG", ST_g, (int)item.Value);
-                decidi_codice("O1SB", ST_b, (int)item.Value);
-                decidi_codice("O2B", IR_r, (int)item.Value);
-                decidi_codice("O2G", IR_g, (int)item.Value);
-                decidi_codice("O2R", IR_r, (int)item.Value);
-                decidi_codice("O2SR", IRST_r, (int)item.Value);
-                decidi_codice("O2SG", IRST_g, (int)item.Value);
-                decidi_codice("O2SB", IRST_b, (int)item.Value);
+                decidi_codice("O1B", VD_b, Convert.ToInt32(occorrenze["O1B"]));
+                decidi_codice("O1G", VD_g, Convert.ToInt32(occorrenze["O1G"]));
+                decidi_codice("O1R", VD_r, Convert.ToInt32(occorrenze["O1R"]));
+                decidi_codice("O1SR", ST_r, Convert.ToInt32(occorrenze["O1SR"]));
+                decidi_codice("O1SG", ST_g, Convert.ToInt32(occorrenze["O1SG"]));
+                decidi_codice("O1SB", ST_b, Convert.ToInt32(occorrenze["O1SB"]));
+                decidi_codice("O2B", IR_b, Convert.ToInt32(occorrenze["O2B"]));
+                decidi_codice("O2G", IR_g, Convert.ToInt32(occorrenze["O2G"]));
+                decidi_codice("O2R", IR_r, Convert.ToInt32(occorrenze["O2R"]));
+                decidi_codice("O2SR", IRST_r, Convert.ToInt32(occorrenze["O2SR"]));
+                decidi_codice("O2SG", IRST_g, Convert.ToInt32(occorrenze["O2SG"]));
+                decidi_codice("O2SB", IRST_b, Convert.ToInt32(occorrenze["O2SB"]));
             }
 
             // The code with the most votes wins, and 0 can never win. On a tie the first code met
@@ -187,7 +188,7 @@ namespace dordavel {
             param.Append(";ext_y1:" + y0.ToString(new CultureInfo("en-US")));
             param.Append(";ext_x2:" + x1.ToString(new CultureInfo("en-US")));
             param.Append(";ext_y2:" + y1.ToString(new CultureInfo("en-US")));
-            param.Append("pixel_value:1");
+            param.Append(";pixel_value:1");
 
             // The key of the picked record tells img_compute_raster_infos which ll_suolo record
             // receives the computed fields.

@@ -181,6 +181,8 @@ namespace dordavel
                     // Segnalo che la lista e' corrente
                     this.listaComu.Tag = comu;
                 }
+                else
+                    this.listaComu.Tag = null;
                 //
                 this.listaComu.Items.Clear();
                 //
@@ -260,13 +262,15 @@ namespace dordavel
             int nr = 0;
             mio_padre.gis.remote_get_request_queue(ref nr);
 
-            // Tag is set only on a clean reply. After a failure it keeps its old value, which can
-            // still skip a reload in listaComu_SelectedIndexChanged.
+            // Tag is set only on a clean reply. After a failure it is cleared, so the next choice
+            // of a municipality loads its list again.
             if (nr == 0)
             {
                 // Segnalo che la lista e' corrente
                 this.listaFogli.Tag = comu;
             }
+            else
+                this.listaFogli.Tag = null;
             //
             this.listaFogli.Items.Clear();
             ListViewItem cs;
@@ -297,10 +301,14 @@ namespace dordavel
                     if (tavola == 9999)
                         tavola = 0;
                     else
+                    {
                         this.button1.Visible = false;
+                        this.button2.Visible = true;
+                    }
                 }
                 else
                 {
+                    this.button1.Visible = true;
                     this.button2.Visible = false;
                 }
             }

@@ -98,9 +98,11 @@ namespace lordeLix
         public int remote_register_server(string server_address, int server_port) { return registra_server(server_address + ":" + server_port); }
         public int remote_register_server_ext(string server_address, int server_port, string server_resource) { return registra_server(server_address + ":" + server_port + "/" + server_resource); }
         public int remote_server_byname(string server_address, int server_port) { return registra_server(server_address + ":" + server_port); }
-        public byte remote_server_open(int serverid, string server_params) { return (byte)catasto.server.apri(server_params); }
-        public byte remote_server_close(int serverid) { return 1; }
-        public byte remote_register_connection(int serverid, string connection_name, string connection_params) { return (byte)catasto.server.registra_connessione(connection_name, connection_params); }
+        // A connection is registered only on a server that is open.
+        private readonly HashSet<int> server_aperti = new HashSet<int>();
+        public byte remote_server_open(int serverid, string server_params) { byte r = (byte)catasto.server.apri(server_params); if (r != 0) server_aperti.Add(serverid); return r; }
+        public byte remote_server_close(int serverid) { server_aperti.Remove(serverid); return 1; }
+        public byte remote_register_connection(int serverid, string connection_name, string connection_params) { return server_aperti.Contains(serverid) ? (byte)catasto.server.registra_connessione(connection_name, connection_params) : (byte)0; }
         public byte remote_connection_is_valid(int serverid, string connection_name) { return 1; }
 
         public string remote_get_server_info(int server_id, string parameter)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -45,7 +46,7 @@ namespace dordavel.Tests
         }
 
         [Fact]
-        public void a_wrong_password_is_refused_and_the_right_one_gives_the_role()
+        public void a_wrong_password_or_a_user_with_no_role_is_refused_and_the_right_one_gives_the_role()
         {
             costanti.ruolo_utente = "";
             Form1 f = Sessione.avvia(d =>
@@ -53,7 +54,15 @@ namespace dordavel.Tests
                 Sessione.con_dialoghi(() => Sessione.login("admin", "sbagliata")(d));
                 Assert.Contains("Nome utente/password errata", Sessione.messaggi);
                 Assert.Equal("", costanti.ruolo_utente);
+                // ROSSI loses his roles: the server is closed, and the next login opens it again.
+                string ruoli = Path.Combine(catasto.server.cartella_dati, "ruoli.tsv");
+                File.WriteAllLines(ruoli, File.ReadAllLines(ruoli).Where(l => !l.StartsWith("ROSSI")));
+                Sessione.con_dialoghi(() => Sessione.login("rossi", "rossi")(d));
+                Assert.Contains("L'utente indicato non ha un 'RUOLO' per questa applicazione.", Sessione.messaggi);
+                Assert.True(d.Visible);
                 Sessione.login("admin", "admin")(d);
+                // A refused login leaves the window open: closed here, the role below is missing.
+                if (costanti.ruolo_utente.Length == 0) d.Close();
             });
             try
             {

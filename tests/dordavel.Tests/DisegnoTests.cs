@@ -351,6 +351,14 @@ namespace dordavel.Tests
                 clicca(f, "del_tara");
                 Assert.Equal(3, f.gis.context_count("ll_tare"));
                 Assert.Equal(3, f.gis.context_count("ll_suolo"));
+
+                // Tare from the orthophoto of the selected soil: its extent, then the pixel option.
+                mappa(f).clic_mappa(1100, 2050, 0);
+                List<string> r = mappa(f).chiamate_registrate;
+                r.Clear();
+                Sessione.con_dialoghi(() => clicca(f, "exctract_oli"));
+                Assert.Empty(Sessione.messaggi);
+                Assert.Contains(r, c => c.StartsWith("img_fill_buffer(segm, 1ortofoto, ext_x1:") && c.EndsWith(";pixel_value:1)"));
             });
         }
 

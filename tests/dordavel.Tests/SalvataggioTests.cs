@@ -288,6 +288,40 @@ namespace dordavel.Tests
         }
 
         [Fact]
+        public void the_proposal_votes_each_colour_with_its_own_value_and_weight()
+        {
+            Form1 f = Sessione.foglio_aperto();
+            try
+            {
+                // Knowledge of the municipality: code, parameter, values.
+                string[] know = { "210 O1R 180", "420 O1R 150 150 150 200", "420 O1B 0", "420 O1SR 0", "420 O1SG 0",
+                    "210 O2R 10", "420 O2R 180", "210 O2G 20", "420 O2G 170", "210 O2B 30", "420 O2B 5 15" };
+                File.WriteAllLines(Path.Combine(catasto.server.cartella_dati, "know.tsv"), new[] { "id_foglio\tid_suolo\tcodice\tparametro\tvalore" }
+                    .Concat(know.SelectMany(k => k.Split(' ').Skip(2).Select(v => "1\t1\t" + k.Split(' ')[0] + "\t" + k.Split(' ')[1] + "\t" + v))));
+                Sessione.con_dialoghi(() => Sessione.premi(f, "browseKnowledgeToolStripMenuItem_Click"));
+                // Polygon 1 (210): visible 180, 170, 0; infrared 10, 20, 30.
+                f.gis.context_set("ll_suolo");
+                f.gis.rs_goto_key(1);
+                f.gis.rs_set_fl("irar", 10);
+                f.gis.rs_set_fl("irag", 20);
+                f.gis.rs_set_fl("irab", 30);
+
+                Sessione.premi(f, "insfo_segm_Click");
+                List<string> r = Sessione.mappa(f).chiamate_registrate;
+                r.Clear();
+                Sessione.mappa(f).clic_mappa(1100, 2050, 0);
+                // The infrared averages and the visible red go to 210 (420 holds 4 of the 5 O1R
+                // values, weight 4/5); the visible blue and the deviations to 420: 4 votes to 3.
+                Assert.Equal("210", Sessione.campo<Label>(Sessione.campo<classifica_selezione>(f, "frmclassifica"), "label10").Text);
+                Assert.Contains(r, c => c.StartsWith("img_fill_buffer(segm, 1ortofoto, ext_x1:") && c.EndsWith(";pixel_value:1)"));
+            }
+            finally
+            {
+                Sessione.chiudi_programma(f);
+            }
+        }
+
+        [Fact]
         public void the_sheet_outcomes_wait_for_the_residual_soil_check()
         {
             Form1 f = Sessione.foglio_aperto();
