@@ -199,7 +199,7 @@ namespace AxlordeLix
          this.parent = parent;
       }
 
-	  public virtual void MouseMove  (System.Int16 button, System.Int16 shift, int x, int y)
+	  public virtual void MouseMove(short button, short shift, int x, int y)
 	  {
 	    // Each call allocates a fresh argument object, so a handler that keeps one is not affected
 	    // by later events.
