@@ -31,7 +31,7 @@ namespace lordeLix
             // If the component has no such connection point this call fails, and the add that
             // triggered it fails with it.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -44,155 +44,125 @@ namespace lordeLix
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseMoveEventHandler"/> event.
         /// </summary>
-        /// <param name="a">An <see cref="System.Int16"/> parameter.</param>
-        /// <param name="b">An <see cref="System.Int16"/> parameter.</param>
-        /// <param name="c">An <see cref="System.Int32"/> parameter.</param>
-        /// <param name="d">An <see cref="System.Int32"/> parameter.</param>
-        public void MouseMove(short a, short b, int c, int d)
+        public void MouseMove(short Button, short Shift, int x, int y)
         {
             // A sink advised for another event still receives this call, so a null delegate must
             // be skipped silently rather than invoked.
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate(a, b, c, d);
+                m_MouseMoveDelegate(Button, Shift, x, y);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseMoveMapEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="b">A <see cref="System.Double"/> parameter.</param>
-        public void MouseMoveMap(double a, double b)
+        public void MouseMoveMap(double map_x, double map_y)
         {
             // Only the sink created for this event has the delegate set; every other advised sink
             // ignores the call.
             if (m_MouseMoveMapDelegate != null)
             {
-                m_MouseMoveMapDelegate(a, b);
+                m_MouseMoveMapDelegate(map_x, map_y);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseClickMapEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.Byte"/> parameter.</param>
-        /// <param name="b">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="c">A <see cref="System.Double"/> parameter.</param>
-        public void MouseClickMap(byte a, double b, double c)
+        public void MouseClickMap(byte mouse_button, double map_x, double map_y)
         {
             // Skipped on sinks advised for other events; the component calls every advised sink
             // for every event.
             if (m_MouseClickMapDelegate != null)
             {
-                m_MouseClickMapDelegate(a, b, c);
+                m_MouseClickMapDelegate(mouse_button, map_x, map_y);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_RemoteReadyEventHandler"/> event.
         /// </summary>
-        /// <param name="a">An <see cref="System.Int32"/> parameter.</param>
-        /// <param name="b">A <see cref="System.String"/> parameter.</param>
-        /// <param name="c">A <see cref="System.String"/> parameter.</param>
-        /// <param name="d">An <see cref="System.Int32"/> parameter.</param>
-        /// <param name="e">A <see cref="System.String"/> parameter.</param>
-        /// <param name="f">An <see cref="System.Int32"/> parameter.</param>
-        public void RemoteReady(int a, string b, string c, int d, string e, int f)
+        public void RemoteReady(int server_id, string connection_name, string function_name, int request_id, string user_tag, int success)
         {
             // With several subscriptions to different events, each event reaches all sinks, and
             // only the matching one forwards it.
             if (m_RemoteReadyDelegate != null)
             {
-                m_RemoteReadyDelegate(a, b, c, d, e, f);
+                m_RemoteReadyDelegate(server_id, connection_name, function_name, request_id, user_tag, success);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_EntityDrawnEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.String"/> parameter.</param>
-        /// <param name="b">An <see cref="System.Int32"/> parameter.</param>
-        public void EntityDrawn(string a, int b)
+        public void EntityDrawn(string context_name, int ntt_id)
         {
             // Null on sinks created for other events, so the call does nothing there.
             if (m_EntityDrawnDelegate != null)
             {
-                m_EntityDrawnDelegate(a, b);
+                m_EntityDrawnDelegate(context_name, ntt_id);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseDblCkickMapEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.Byte"/> parameter.</param>
-        /// <param name="b">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="c">A <see cref="System.Double"/> parameter.</param>
-        public void MouseDblCkickMap(byte a, double b, double c)
+        public void MouseDblCkickMap(byte mouse_button, double map_x, double map_y)
         {
             // The method name must match the event interface as declared, spelling included, or
             // the component's calls will not bind.
             if (m_MouseDblCkickMapDelegate != null)
             {
-                m_MouseDblCkickMapDelegate(a, b, c);
+                m_MouseDblCkickMapDelegate(mouse_button, map_x, map_y);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_KeyboardKeyPressedEventHandler"/> event.
         /// </summary>
-        /// <param name="a">An <see cref="System.Int32"/> parameter.</param>
-        public void KeyboardKeyPressed(int a)
+        public void KeyboardKeyPressed(int nChar)
         {
             // Null check needed because the same sink type serves every event.
             if (m_KeyboardKeyPressedDelegate != null)
             {
-                m_KeyboardKeyPressedDelegate(a);
+                m_KeyboardKeyPressedDelegate(nChar);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_ContextEditEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.String"/> parameter.</param>
-        public void ContextEdit(string a)
+        public void ContextEdit(string context_name)
         {
             // Sinks advised for other events leave this null and drop the call.
             if (m_ContextEditDelegate != null)
             {
-                m_ContextEditDelegate(a);
+                m_ContextEditDelegate(context_name);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseWindowMapEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="b">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="c">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="d">A <see cref="System.Double"/> parameter.</param>
-        public void MouseWindowMap(double a, double b, double c, double d)
+        public void MouseWindowMap(double map_x1, double map_y1, double map_x2, double map_y2)
         {
             // Only the sink advised for window selections has this delegate set.
             if (m_MouseWindowMapDelegate != null)
             {
-                m_MouseWindowMapDelegate(a, b, c, d);
+                m_MouseWindowMapDelegate(map_x1, map_y1, map_x2, map_y2);
             }
         }
 
         /// <summary>
         ///    Raises the <see cref="_DmeltetiaEvents_MouseDragEventHandler"/> event.
         /// </summary>
-        /// <param name="a">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="b">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="c">A <see cref="System.Double"/> parameter.</param>
-        /// <param name="d">A <see cref="System.Double"/> parameter.</param>
-        public void MouseDrag(double a, double b, double c, double d)
+        public void MouseDrag(double map_x1, double map_y1, double map_x2, double map_y2)
         {
             // Only the sink advised for drags forwards this call.
             if (m_MouseDragDelegate != null)
             {
-                m_MouseDragDelegate(a, b, c, d);
+                m_MouseDragDelegate(map_x1, map_y1, map_x2, map_y2);
             }
         }
 
