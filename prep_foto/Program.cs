@@ -25,8 +25,7 @@ namespace prep_foto
 
 
 
-            dordavel.Form1 f = new dordavel.Form1();
-            System.Windows.Forms.Application.Run(f);
+            Application.Run(new dordavel.Form1());
         }
     }
 }
