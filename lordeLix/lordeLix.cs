@@ -9,7 +9,7 @@ namespace lordeLix
     /// DispId, so the DispId values, not the member order or names, must match the control's type
     /// library.
     /// </summary>
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("7C448FB0-89DB-45E3-A98B-D41729DF2115"), TypeLibType((short) 0x1000)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("7C448FB0-89DB-45E3-A98B-D41729DF2115"), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DmeltetiaEvents
     {
         /// <summary>
