@@ -32,8 +32,7 @@ namespace dordavel
            
           
 
-            Form1 oggetto = new Form1();
-            Application.Run(oggetto);
+            Application.Run(new Form1());
         }
 
         

@@ -26,15 +26,14 @@ namespace dordavel
         public void FillSuolo()
         {
             this.listView1.Items.Clear();
-            int iii, kkk;
-            double areai, perimetro;
+            int chiave, codice;
+            double area, perimetro;
             string stringa;
 
-            System.Windows.Forms.ListViewItem ssss;
-            List<int> keys = new List<int>();
+            System.Windows.Forms.ListViewItem riga;
             // gis and mio_padre must both be set before this runs; the keys come from the parent
             // form and drive which parcels are listed.
-            keys = mio_padre.estrai_poligoni_senza_dettagli();
+            List<int> keys = mio_padre.estrai_poligoni_senza_dettagli();
 
 
             // Makes ll_suolo the active context so the rs_ record calls below read parcels from
@@ -47,20 +46,20 @@ namespace dordavel
                 // shorter than keys.
                 if (gis.rs_eof() == 0)
                 {
-                    iii = gis.rs_current_key();
-                    areai = gis.rs_current_area();
+                    chiave = gis.rs_current_key();
+                    area = gis.rs_current_area();
                     perimetro = gis.rs_current_perimeter();
-                    kkk = gis.rs_get_fl("codice");
+                    codice = gis.rs_get_fl("codice");
 
 
-                    ssss = listView1.Items.Add(iii.ToString());
-                    ssss.SubItems.Add(kkk.ToString());
+                    riga = listView1.Items.Add(chiave.ToString());
+                    riga.SubItems.Add(codice.ToString());
                     // Rounded to whole units and right-padded to 8 characters, e.g. 1234.6 becomes
                     // "    1235".
-                    stringa = string.Format("{0,8}", System.Math.Round(areai).ToString());
-                    ssss.SubItems.Add(stringa);
+                    stringa = string.Format("{0,8}", System.Math.Round(area).ToString());
+                    riga.SubItems.Add(stringa);
                     stringa = string.Format("{0,8}", System.Math.Round(perimetro).ToString());
-                    ssss.SubItems.Add(stringa);
+                    riga.SubItems.Add(stringa);
 
                 }
             }

@@ -16,17 +16,15 @@ namespace dordavel
 
         public void formatta_ettari(double AreaMQ)
         {
-            double num2;
-            double num3;
             // The area is rounded to whole square metres first. For example, 12345.6 becomes
             // 12346, which is shown as 01.23.46 (hectares, ares, square metres).
-            double num = (int)(AreaMQ + 0.5);
+            double mq = (int)(AreaMQ + 0.5);
 
-            num2 = (int)(num / 10000.0);
-            num -= num2 * 10000.0;
-            num3 = (int)(num / 100.0);
-            num -= num3 * 100.0;
-            this.result = string.Format("{0:00}.{1:00}.{2:00}", num2, num3, num);
+            double ettari = (int)(mq / 10000.0);
+            mq -= ettari * 10000.0;
+            double are = (int)(mq / 100.0);
+            mq -= are * 100.0;
+            this.result = string.Format("{0:00}.{1:00}.{2:00}", ettari, are, mq);
         }
 
         public siti_format(int aval)
@@ -47,11 +45,11 @@ namespace dordavel
 
         public void set_particella(string particella, string suba)
         {
-            bool flag = false;
+            bool cifra_trovata = false;
             int startIndex = 0;
             // Leading zeros are dropped, so "00123" becomes "123". An all-zero number becomes
             // empty.
-            for (int i = 0; !flag && (i < particella.Length); i++)
+            for (int i = 0; !cifra_trovata && (i < particella.Length); i++)
             {
                 if (particella[i] == '0')
                 {
@@ -59,7 +57,7 @@ namespace dordavel
                 }
                 else
                 {
-                    flag = true;
+                    cifra_trovata = true;
                 }
             }
             this.result = particella.Substring(startIndex);
