@@ -4,6 +4,8 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Threading;
 using AxlordeLix;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -175,7 +177,7 @@ namespace dordavel
         {
             int retval = 0;
 
-            int id_serv = gis.bin_store_create(1);
+            int id_serv = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
 
             if (scelte_utente.lavora_per_comune == "Y")
             {
@@ -197,14 +199,14 @@ namespace dordavel
             if (scelte_utente.lavora_per_comune == "Y")
             {
                 retval = gis.remote_call_server_ext(
-                    1,
+                    (int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL,
                     remote_server_catasto,
                     costanti.conn_name,
                     "load_suolo_esterno_all",
                      id_serv,
                     "",
                     "ll_suolo_ext",
-                    (byte)1,
+                    1,
                     "",
                     "Caption:Remote error",
                     "");
@@ -212,14 +214,14 @@ namespace dordavel
             else
             {
                 retval = gis.remote_call_server_ext(
-                    1,
+                    (int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL,
                     remote_server_catasto,
                     costanti.conn_name,
                     "load_suolo_esterno_ext2",
                     id_serv,
                     "",
                     "ll_suolo_ext",
-                    (byte)1,
+                    1,
                     "",
                     "Caption:Remote error",
                     "");
@@ -309,14 +311,14 @@ namespace dordavel
                     // The first failure stops the chain, and the warning below is shown because
                     // retval ends at 0.
                     hoaperto_residuo = false;
-                    int id_serv = gis.bin_store_create(1);
+                    int id_serv = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                     gis.bin_store_ins_long(id_serv, scelte_utente.id_foglio);
                     gis.bin_store_commit(id_serv);
                     // id_serv carries only the sheet id. id_serv1 carries the municipality and the
                     // table number and is used by the "_all" variants that work per municipality.
                     // Which buffer goes with which service is fixed per call and must match the
                     // server's expected parameters.
-                    int id_serv1 = gis.bin_store_create(1);
+                    int id_serv1 = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                     gis.bin_store_ins_long(id_serv1, scelte_utente.id_comune);
                     gis.bin_store_ins_long(id_serv1, scelte_utente.tavola);
                     gis.bin_store_commit(id_serv1);
@@ -494,7 +496,7 @@ namespace dordavel
                     // id_serv1 is freed and rebuilt here with the sheet and the job id. id_serv
                     // stays alive until after load_el_lin, because load_tara and load_el_lin still
                     // read it.
-                    id_serv1 = gis.bin_store_create(1);
+                    id_serv1 = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                     gis.bin_store_ins_long(id_serv1, scelte_utente.id_foglio);
                     gis.bin_store_ins_long(id_serv1, costanti.id_lavoro);
                     gis.bin_store_commit(id_serv1);
@@ -734,7 +736,7 @@ namespace dordavel
                     gis.rs_goto_next();
                 }
                 status_pbarr.Value = 0;
-                gis.layer_define("ll_tmp", 3);
+                gis.layer_define("ll_tmp", (int)GEOMETRIES.SURFACE);
 
                 string func;
                 int key;
@@ -816,7 +818,7 @@ namespace dordavel
                 txtstatus.Text = "Unione suolo agricolo";
                 Application.DoEvents();
 
-                gis.layer_define("ll_tmp", 3);
+                gis.layer_define("ll_tmp", (int)GEOMETRIES.SURFACE);
                 gis.context_set("ll_cod_vari");
 
                 gis.rs_goto_begin();
@@ -868,7 +870,7 @@ namespace dordavel
         {
             if (layer_cxf_loaded == false)
             {
-                int id_serv = gis.bin_store_create(1);
+                int id_serv = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                 gis.bin_store_ins_long(id_serv, scelte_utente.id_comune);
                 gis.bin_store_ins_long(id_serv, scelte_utente.tavola);
                 gis.bin_store_commit(id_serv);
@@ -1022,11 +1024,11 @@ namespace dordavel
                 field_volo = "volo_infra";
             }
 
-            int id_serv1 = gis.bin_store_create(1);
+            int id_serv1 = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             gis.bin_store_ins_long(id_serv1, id_foto);
             gis.bin_store_ins_long(id_serv1, scelte_utente.id_comune);
             gis.bin_store_commit(id_serv1);
-            gis.remote_call_server_ext(1, remote_server_catasto, costanti.conn_name,
+            gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name,
                 serv_name_s, 
                 id_serv1, "", "execute_service", 
                 (byte)costanti.dataset_type, "", "Caption:Remote error", "");

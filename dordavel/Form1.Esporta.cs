@@ -4,6 +4,7 @@ using dordavel;
 using System;
 using System.Windows.Forms;
 using System.IO;
+using lordeLix;
 #endregion
 
 namespace dordavel
@@ -18,12 +19,12 @@ namespace dordavel
 			gis.window_get_coordinate("margin:-5;pos:top-left",  ref x1, ref y1);
 			gis.window_get_coordinate("margin:+5;pos:bottom-right",   ref x2, ref y2);
 
-			int id_bin_store = gis.bin_store_create(1);
+			int id_bin_store = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
 
 			gis.bin_store_ins_spatial_box(id_bin_store, x1, y1, x2, y2);
 			gis.bin_store_commit(id_bin_store);
 
-			gis.remote_call_server_ext(1, this.remote_server_catasto, costanti.conn_name,
+			gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, this.remote_server_catasto, costanti.conn_name,
 				"get_clciv", id_bin_store, "", "ll_clc_iv",
 				1, "", "Caption:Remote error", "");
 

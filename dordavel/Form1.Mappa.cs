@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel {
    public partial class Form1 : Form {
@@ -74,19 +76,19 @@ namespace dordavel {
 
          // lista comuni
          gis.rs_define("rs_lista_comuni", "cf varchar2(4),ip long,ic long,sez varchar2(3),sigla varchar2(2),nome varchar2(70),prov varchar2(70),cfisc varchar2(4)");
-         gis.layer_define("ll_lista_comuni", 4);
+         gis.layer_define("ll_lista_comuni", (int)GEOMETRIES.NONE);
          gis.rs_bind("rs_lista_comuni", "ll_lista_comuni");
 
          // raster
 
-         gis.layer_define("1ortofoto", 3);
+         gis.layer_define("1ortofoto", (int)GEOMETRIES.SURFACE);
          gis.style_define("ss_ortofoto", "fill_color:0,0,0,0;line_color:0,0,255,0");
          gis.rs_define("raster", "filename varchar2(150)");
          gis.rs_bind("raster", "1ortofoto");
          gis.layer_define_custom_field("1ortofoto", "filename", "raster_full_path");
          gis.style_bind("ss_ortofoto", "1ortofoto");
 
-         gis.layer_define("2ortofoto", 3);
+         gis.layer_define("2ortofoto", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("raster", "2ortofoto");
          gis.layer_define_custom_field("2ortofoto", "filename", "raster_full_path");
          gis.style_bind("ss_ortofoto", "2ortofoto");
@@ -100,7 +102,7 @@ namespace dordavel {
          // limite foglio
          gis.style_define("ss_foglio_principale", "fill_color:0,0,0,0;line_color:255,127,127,0;line_width:3");
          gis.rs_define("rs_foglio", "id_foglio_siti long");
-         gis.layer_define("ll_foglio", 3);
+         gis.layer_define("ll_foglio", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_foglio", "ll_foglio");
          gis.style_bind("ss_foglio_principale", "ll_foglio");
 
@@ -115,7 +117,7 @@ namespace dordavel {
          gis.rs_define("rs_suolo", "id_suolo long,prog_suolo long,codice long,attendibilita long," +
             "corine string,ar long,ag long,ab long,sr long,sg long,sb long,irar long,irag long,irab long,irsr long,irsg long,irsb long," +
             "orto long,para long,line long,dsm long");
-         gis.layer_define("ll_suolo", 3);
+         gis.layer_define("ll_suolo", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_suolo", "ll_suolo");
          gis.style_bind("ss_suolo", "ll_suolo");
          gis.style_bind("ss_suolo_evid", "ll_suolo_picked");
@@ -146,14 +148,14 @@ namespace dordavel {
             ";label_field:codice;label_on_off:on;label_size:14;label_flags:1;text_color:255,0,0,0");
 
          gis.rs_define("rs_suolo_ext", "codice long,id_suolo long");
-         gis.layer_define("ll_suolo_ext", 3);
+         gis.layer_define("ll_suolo_ext", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_suolo_ext", "ll_suolo_ext");
          gis.style_bind("ss_suolo_ext", "ll_suolo_ext");
 
          gis.style_define("ss_aziende", "fill_color:0,50,50,50;line_color:255,255,0,0;line_width:3" +
             ";label_field:cuaa;label_on_off:off;label_size:12;label_flags:1;text_color:255,0,0,255");
          gis.rs_define("rs_aziende", "cuaa varchar2(16)");
-         gis.layer_define("ll_aziende", 3);
+         gis.layer_define("ll_aziende", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_aziende", "ll_aziende");
          gis.style_bind("ss_aziende", "ll_aziende");
 
@@ -164,7 +166,7 @@ namespace dordavel {
             ";label_field:cod_classe;label_on_off:on;label_size:12");
          gis.style_define("ss_sitisuolo_picked", "fill_color:190,250,255,255;line_color:255,0,190,0;line_width:1");
          gis.rs_define("rs_arbo", "particella varchar2(5),sub varchar2(3),cod_classe long");
-         gis.layer_define("ll_sitisuolo", 3);
+         gis.layer_define("ll_sitisuolo", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_arbo", "ll_sitisuolo");
          gis.style_bind("ss_sitisuolo", "ll_sitisuolo");
          gis.style_bind("ss_sitisuolo_picked", "ll_sitisuolo_picked");
@@ -175,7 +177,7 @@ namespace dordavel {
 
          gis.rs_define("rs_cxf_calib", "id_cxf long,ox1 double,oy1 double,dx1 double,dy1 double" +
             ",ox2 double,oy2 double,dx2 double,dy2 double,ox3 double,oy3 double,dx3 double,dy3 double");
-         gis.layer_define("ll_cxf_calib", 4);
+         gis.layer_define("ll_cxf_calib", (int)GEOMETRIES.NONE);
          gis.rs_bind("rs_cxf_calib", "ll_cxf_calib");
 
 
@@ -184,7 +186,7 @@ namespace dordavel {
 
          gis.style_define("ss_cxf_stid", "fill_color:190,50,50,50;line_color:255,0,0,0;line_width:1");
          gis.rs_define("rs_cxf_stid", "particella varchar2(5),sub varchar2(3),id_cxf long");
-         gis.layer_define("ll_cxf_stid", 3);
+         gis.layer_define("ll_cxf_stid", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_cxf_stid", "ll_cxf_stid");
          gis.style_bind("ss_cxf_stid", "ll_cxf_stid");
 
@@ -192,14 +194,14 @@ namespace dordavel {
 
          gis.style_define("ss_cxf_edi", "fill_color:190,255,50,50;line_color:255,150,0,0;line_width:1");
          gis.rs_define("rs_cxf_edi", "particella varchar2(5),sub varchar2(3),prog_edi long,id_cxf long");
-         gis.layer_define("ll_cxf_edi", 3);
+         gis.layer_define("ll_cxf_edi", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_cxf_edi", "ll_cxf_edi");
          gis.style_bind("ss_cxf_edi", "ll_cxf_edi");
 
          // particelle condotte
 
          gis.rs_define("rs_pcond", "particella varchar2(5),sub varchar2(3),cuaa varchar2(16)");
-         gis.layer_define("ll_pcond", 4);
+         gis.layer_define("ll_pcond", (int)GEOMETRIES.NONE);
          gis.rs_bind("rs_pcond", "ll_pcond");
 
          // particelle
@@ -212,7 +214,7 @@ namespace dordavel {
             ";label_on_off:off;label_size:12;label_flags:1;text_color:255,0,0,255");
 
          gis.rs_define("rs_particelle", "particella varchar2(5),sub varchar2(3),condotta char,has_suolo char");
-         gis.layer_define("ll_particelle", 3);
+         gis.layer_define("ll_particelle", (int)GEOMETRIES.SURFACE);
          gis.rs_bind("rs_particelle", "ll_particelle");
          gis.style_bind("ss_particelle", "ll_particelle");
          gis.style_bind("ss_part_evid", "ll_particelle_picked");
@@ -246,7 +248,7 @@ namespace dordavel {
 
          // verifica CLC IV
 
-         gis.layer_define("ll_clc_iv", 3);
+         gis.layer_define("ll_clc_iv", (int)GEOMETRIES.SURFACE);
          gis.rs_define("rs_clc_iv", "label string(2048)");
          gis.rs_bind("rs_clc_iv", "ll_clc_iv");
          gis.style_define("ss_clc_iv", "fill_color:100,255,50,50;line_color:255,150,0,0;line_width:1" +
@@ -279,7 +281,7 @@ namespace dordavel {
          gis.style_bind("ss_el_lin_evid", "ll_el_lin_picked");
 
          // unita arboree
-         gis.layer_define("unita", 4);
+         gis.layer_define("unita", (int)GEOMETRIES.NONE);
          gis.rs_define("untiars", "pkid_unar long,particella varchar2(5),sub varchar2(3),unar long,tipo_unar long,area long," +
             "sesto_su_fila long,sesto_tra_file long,num_ceppi long,anno_impi long,forma_all varchar2(2),flag_irri long," +
             "cod_dest_prod long,cod_tipo_colt long,cod_varieta varchar2(3),cod_tipo_vari long,num_pian_prod long,num_altre long," +
@@ -289,7 +291,7 @@ namespace dordavel {
          gis.rs_bind("untiars", "unita");
 
          // suolo promiscuo
-         gis.layer_define("suolo_promiscuo", 4);
+         gis.layer_define("suolo_promiscuo", (int)GEOMETRIES.NONE);
          gis.rs_define("suolo_promiscuo_rs", "prog_suolo long,codice long");
          gis.rs_bind("suolo_promiscuo_rs", "suolo_promiscuo");
          // The index on prog_suolo supports the per-polygon filter that calcola_aparb uses when
@@ -299,7 +301,7 @@ namespace dordavel {
 
          // info suolo
          gis.rs_define("rs_info_suolo", "codice long,superficie long,foglio long,tavola long,provincia varchar2(40),comune varchar2(100)");
-         gis.layer_define("ll_info_suolo", 4);
+         gis.layer_define("ll_info_suolo", (int)GEOMETRIES.NONE);
          gis.rs_bind("rs_info_suolo", "ll_info_suolo");
 
          // qualita
@@ -311,7 +313,7 @@ namespace dordavel {
          gis.style_define("tossqualita", "fill_color:255,0,0,0;line_color:255,255,255,255;line_width:10");
          gis.style_bind("qualita_ss", "ll_qualita");
 
-         gis.layer_define("ll_una_stringa", 4);
+         gis.layer_define("ll_una_stringa", (int)GEOMETRIES.NONE);
          gis.rs_define("rs_una_stringa", "descrizione string");
          gis.rs_bind("rs_una_stringa", "ll_una_stringa");
 
@@ -481,11 +483,11 @@ namespace dordavel {
                int request_id_cor = 0;
                // The request payload is the locked sheet id followed by the user name, in that
                // order; the service reads the fields in the order they are inserted.
-               int bin_handleout = gis.bin_store_create(1);
+               int bin_handleout = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                gis.bin_store_ins_long(bin_handleout, scelte_utente.id_foglio_locked);
                gis.bin_store_ins_string(bin_handleout, costanti.nome_utente, costanti.nome_utente.Length);
                gis.bin_store_commit(bin_handleout);
-               gis.remote_call_server_ext(2, remote_server_catasto, costanti.conn_name, "sblocco_foglio", bin_handleout,
+               gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE, remote_server_catasto, costanti.conn_name, "sblocco_foglio", bin_handleout,
                   "", "execute_service", 1, "", "Caption:Remote error", "");
                gis.bin_store_free(bin_handleout);
                // Drains the remote request queue after the unlock call, so the call is handled

@@ -42,7 +42,7 @@ namespace dordavel
 			// Collects the distinct cod_refresh values. In extended mode, a polygon whose codice
 			// is in this set counts as extended only if it also has a corine value above 0; any
 			// other polygon always counts.
-			gis.context_set_ext("ll_cod_esteso", (byte)0, (byte)1, "");
+			gis.context_set_ext("ll_cod_esteso", 0, 1, "");
 			while (gis.rs_eof() == 0)
             {
 				// The Hashtable is used as a set; the Contains check keeps Add from throwing on a
@@ -51,7 +51,7 @@ namespace dordavel
                     ht_da_non_conteggiare.Add(gis.rs_get_fl("cod_refresh"), gis.rs_get_fl("cod_refresh"));
 				gis.rs_goto_next();
 			}
-			gis.context_set_ext("ll_suolo", (byte)0, (byte)1, "");
+			gis.context_set_ext("ll_suolo", 0, 1, "");
             while(gis.rs_eof() == 0)
             {
                 if (gis.rs_get_fl("codice") > 0)
@@ -126,7 +126,7 @@ namespace dordavel
             // are written for it.
             if (cod_lavo.Equals("BOF"))
             {
-                int ser_var = gis.bin_store_create(1);
+                int ser_var = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                 gis.bin_store_ins_long(ser_var, scelte_utente.id_foglio);
                 if (nota.Length == 0)
                     gis.bin_store_ins_null(ser_var);
@@ -136,14 +136,14 @@ namespace dordavel
                 gis.bin_store_commit(ser_var);
                 // Mode 2 is passed as a literal here, whereas the full save names its mode through
                 // IS_REMOTE_MODE_t.
-                gis.remote_call_server_ext(2,
+                gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE,
                                                       remote_server_catasto, 
                                                       costanti.conn_name, 
                                                       "segnala_bo",
                                                      ser_var,
                                                         "", 
                                                         "execute_service",
-                                                        (byte)0, //Non restituire ID request
+                                                        0, //Non restituire ID request
                                                       "",
                                                      "Caption:Remote error",
                                                         "");
@@ -177,7 +177,7 @@ namespace dordavel
             // 0/1 marker below must not change. The layout is a header, then an optional quality
             // set, an optional extended set, soil polygons, tara, linear elements, mixed-soil
             // details, a quality flag and quality points.
-            int ser = gis.bin_store_create(1);
+            int ser = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             String data;
             int ind, key_poly;
 
@@ -204,7 +204,7 @@ namespace dordavel
             {
                 // A 1 marks an open set and a 0 closes it. The closing 0 below is always written,
                 // so an absent quality set becomes a single 0.
-                gis.bin_store_ins_char(ser, (byte)1);//Esiste set qualita
+                gis.bin_store_ins_char(ser, 1);//Esiste set qualita
                 gis.bin_store_ins_string(ser, data_qual, data_qual.Length);
                 if (nota_gq.Length == 0)
                     gis.bin_store_ins_null(ser);
@@ -214,7 +214,7 @@ namespace dordavel
                 gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
             }
             
-            gis.bin_store_ins_char(ser, (byte)0);//Set qualita chiuso
+            gis.bin_store_ins_char(ser, 0);//Set qualita chiuso
 
             if (scelte_utente.work_esteso)
             {
@@ -227,23 +227,23 @@ namespace dordavel
 													                             DateTime.Now.Hour,
 													                             DateTime.Now.Minute,
 													                             DateTime.Now.Second);
-                gis.bin_store_ins_char(ser, (byte)1);//Esiste set esteso
+                gis.bin_store_ins_char(ser, 1);//Esiste set esteso
                 gis.bin_store_ins_string(ser, data, data.Length);
                 gis.bin_store_ins_string(ser, costanti.nome_utente, costanti.nome_utente.Length);
                 gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
             }
 
-            gis.bin_store_ins_char(ser, (byte)0);//set_esteso
+            gis.bin_store_ins_char(ser, 0);//set_esteso
             if (gis.context_count("ll_suolo") > 0)
             {
                 sez++;
-                gis.context_set_ext("ll_suolo", (byte)0, (byte)1, "");
+                gis.context_set_ext("ll_suolo", 0, 1, "");
                 // Each soil record is prefixed with 1, and the list ends with the 0 below; an
                 // empty layer yields just that 0.
                 while (gis.rs_eof() == 0)
                 {
                     //Fill foglio
-                    gis.bin_store_ins_char(ser, (byte)1);
+                    gis.bin_store_ins_char(ser, 1);
                     gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
                     gis.bin_store_ins_short(ser, gis.rs_get_fl("codice"));
                     gis.bin_store_ins_long(ser, gis.rs_current_key());
@@ -251,15 +251,15 @@ namespace dordavel
                     gis.rs_goto_next();
                 }
             }
-            gis.bin_store_ins_char(ser, (byte)0);//Chiudiamo ll_suolo
+            gis.bin_store_ins_char(ser, 0);//Chiudiamo ll_suolo
             // Here the list starts with 1 and each record is followed by 1 if another comes or 0
             // after the last, unlike the soil list where each record carries its own leading 1.
             // Empty layers write a single 0.
             if (gis.context_count("ll_tare") > 0)
             {
-                gis.bin_store_ins_char(ser, (byte)1);
+                gis.bin_store_ins_char(ser, 1);
                 sez++;
-                gis.context_set_ext("ll_tare", (byte)0, (byte)1, "");
+                gis.context_set_ext("ll_tare", 0, 1, "");
                 while (gis.rs_eof() == 0)
                 {
                     //Fill tara
@@ -267,20 +267,20 @@ namespace dordavel
                     gis.bin_store_ins_current_geometry(ser);
                     gis.rs_goto_next();
                     if (gis.rs_eof() == 0)
-                        gis.bin_store_ins_char(ser, (byte)1);
+                        gis.bin_store_ins_char(ser, 1);
                     else
-                        gis.bin_store_ins_char(ser, (byte)0);
+                        gis.bin_store_ins_char(ser, 0);
                 }
             }
             else
-                gis.bin_store_ins_char(ser, (byte)0);//nessuna tara 
+                gis.bin_store_ins_char(ser, 0);//nessuna tara 
 
             // Same "start 1, then 1 or 0 after each record" layout as tara.
             if (gis.context_count("ll_el_lin") > 0)
             {
-                gis.bin_store_ins_char(ser, (byte)1);
+                gis.bin_store_ins_char(ser, 1);
                 sez++;
-                gis.context_set_ext("ll_el_lin", (byte)0, (byte)1, "");
+                gis.context_set_ext("ll_el_lin", 0, 1, "");
                 while (gis.rs_eof() == 0)
                 {
                     //Fill el_lin
@@ -288,19 +288,19 @@ namespace dordavel
                     gis.bin_store_ins_current_geometry(ser);
                     gis.rs_goto_next();
                     if (gis.rs_eof() == 0)
-                        gis.bin_store_ins_char(ser, (byte)1);
+                        gis.bin_store_ins_char(ser, 1);
                     else
-                        gis.bin_store_ins_char(ser, (byte)0);
+                        gis.bin_store_ins_char(ser, 0);
                 }
             }
             else
-                gis.bin_store_ins_char(ser, (byte)0);//nessun el_lin
+                gis.bin_store_ins_char(ser, 0);//nessun el_lin
 
 
             if (gis.context_count("suolo_promiscuo") > 0)
             {
                 sez++;
-                gis.context_set_ext("suolo_promiscuo", (byte)0, (byte)1, "");
+                gis.context_set_ext("suolo_promiscuo", 0, 1, "");
                 // For each mixed-soil record, the parent polygon in ll_suolo is looked up by
                 // prog_suolo. A record is written only when the parent exists and its codice is
                 // one that requires details; the others are skipped and write no marker.
@@ -316,7 +316,7 @@ namespace dordavel
                         // own codice, not the parent's.
                         key_poly = gis.rs_current_key();
                         gis.context_set("suolo_promiscuo");
-                        gis.bin_store_ins_char(ser, (byte)1);
+                        gis.bin_store_ins_char(ser, 1);
                         gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
                         gis.bin_store_ins_long(ser, key_poly);
                         gis.bin_store_ins_short(ser, gis.rs_get_fl("codice"));
@@ -327,17 +327,17 @@ namespace dordavel
                     gis.rs_goto_next();
                 }
             }
-            gis.bin_store_ins_char(ser, (byte)0);//Esce da NTT
+            gis.bin_store_ins_char(ser, 0);//Esce da NTT
 
 
             // This 1 plus sheet id is written only if quality points exist, and the 0 after it is
             // always written.
             if (gis.context_count("ll_qualita") > 0)
             {
-                gis.bin_store_ins_char(ser, (byte)1);
+                gis.bin_store_ins_char(ser, 1);
                 gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
             }
-            gis.bin_store_ins_char(ser, (byte)0);//NO piu punti
+            gis.bin_store_ins_char(ser, 0);//NO piu punti
             //Fill los format qualita
             for (int j = 1; j < 5; j++)
             {
@@ -351,7 +351,7 @@ namespace dordavel
                     {
                         if (premaggio == 0)
                         {
-                            gis.bin_store_ins_char(ser, (byte)1);
+                            gis.bin_store_ins_char(ser, 1);
                             gis.bin_store_ins_long(ser, scelte_utente.id_foglio);
                             gis.bin_store_ins_long(ser, j);
                             gis.bin_store_ins_string(ser, costanti.nome_utente, costanti.nome_utente.Length);
@@ -366,7 +366,7 @@ namespace dordavel
                     gis.rs_goto_next();
                 }
             }
-            gis.bin_store_ins_char(ser, (byte)0); //Nessun punto qualita
+            gis.bin_store_ins_char(ser, 0); //Nessun punto qualita
             gis.bin_store_commit(ser);
             // The call is added to the execution queue; _add == 0 is treated as the server being
             // unreachable.
@@ -377,7 +377,7 @@ namespace dordavel
                                                  ser,
                                                  "", 
                                                  "execute_service",
-                                                 (byte)0, //Non restituire ID request
+                                                 0, //Non restituire ID request
                                                  "",
                                                  "Caption:Remote error",
                                                  "");
@@ -485,7 +485,7 @@ namespace dordavel
             String lay = "ll_sitisuolo";
             if (importa_particelle)
                 lay = "ll_particelle";
-            gis.context_set_ext(lay, (byte)0, (byte)1, "");
+            gis.context_set_ext(lay, 0, 1, "");
             while (gis.rs_eof() == 0)
             {
                 codice_imp = 0;
@@ -619,7 +619,7 @@ namespace dordavel
             options.Append("surf_ratio_max:0.8;");
             options.Append("search:4");
 
-            gis.layer_define("ll_tmp_p", (byte)0);
+            gis.layer_define("ll_tmp_p", 0);
 			gis.context_clear("ll_tmp_p");
           
             
@@ -746,7 +746,7 @@ namespace dordavel
             gis.context_copy("graf_part_condotte", "ll_tmp");
             gis.context_clip("ll_tmp", "ll_suolo", "type:difference");
             gis.context_clip("ll_tmp", "ll_suolo_ext", "type:difference");
-            gis.context_set_ext("ll_tmp", (byte)0, (byte)1, "");
+            gis.context_set_ext("ll_tmp", 0, 1, "");
             while (gis.rs_eof() == 0)
             {
                 area_suolo += gis.rs_current_area();
@@ -774,7 +774,7 @@ namespace dordavel
             gis.context_copy("ll_foglio", "ll_tmp");
             gis.context_clip("ll_tmp", "ll_suolo", "type:difference");
             gis.context_clip("ll_tmp", "ll_suolo_ext", "type:difference");
-            gis.context_set_ext("ll_tmp", (byte)0, (byte)1, "");
+            gis.context_set_ext("ll_tmp", 0, 1, "");
             while (gis.rs_eof() == 0)
             {
                 area_suolo += gis.rs_current_area();
@@ -797,7 +797,7 @@ namespace dordavel
             gis.context_clear("ll_tmp");
             gis.context_copy("ll_suolo_ext", "ll_tmp");
             gis.context_clip("ll_tmp", "ll_suolo", "type:intersection");
-            gis.context_set_ext("ll_tmp", (byte)0, (byte)1, "");
+            gis.context_set_ext("ll_tmp", 0, 1, "");
             while (gis.rs_eof() == 0)
             {
                 area_suolo += gis.rs_current_area();
@@ -924,7 +924,7 @@ namespace dordavel
         /// </summary>
         public int carica_unars()
         {
-            gis.context_set_ext("ll_suolo_picked", (byte)0, (byte)1, "");
+            gis.context_set_ext("ll_suolo_picked", 0, 1, "");
             int b_st = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);                    
             gis.context_extract_ntts("ll_particelle", String.Format("intersect:{0};context:ll_suolo",gis.rs_current_key()), b_st);          
             // The buffer holds a count, then for each parcel a key followed by a fraction; the
@@ -987,7 +987,7 @@ namespace dordavel
                                                  bin_store,
                                                     "", 
                                                     "unita",
-                                                    (byte)1,//Restituire ID della req perche' la connessione con remoto illogica
+                                                    1,//Restituire ID della req perche' la connessione con remoto illogica
                                                   "", 
                                                  "Caption:Remote error",
                                                     "");

@@ -4,6 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -115,7 +117,7 @@ namespace dordavel
                     // recuperiamo informazioni su id_suolo che sono scritte nel rs_suolo_ext
                     int id_suolo = gis.rs_get_fl("id_suolo");
                     // invochiamo il server remoto
-                    int bs = gis.bin_store_create(1);
+                    int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                     // The bin store carries exactly one long, the id_suolo read from the clicked
                     // record, as the request payload.
                     gis.bin_store_ins_long(bs, id_suolo);
@@ -124,13 +126,13 @@ namespace dordavel
                     // The result recordset gains provincia and comune columns and is bound to a
                     // temporary layer that receives the remote reply.
                     gis.rs_define("rs_info_suolo", ",provincia varchar2(40),comune varchar2(100)");
-                    gis.layer_define("ll_info_suolo", 4);
+                    gis.layer_define("ll_info_suolo", (int)GEOMETRIES.NONE);
                     gis.rs_bind("rs_info_suolo", "ll_info_suolo");
 
                     // DoEvents lets the wait dialog paint before the blocking remote call.
                     attendi.Show();
                     Application.DoEvents();
-                    gis.remote_call_server_ext(1, remote_server_catasto, costanti.conn_name, "info_suolo",
+                    gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "info_suolo",
                         bs, "", "ll_info_suolo", 1, "", "Caption:Remote error", "");
                     gis.bin_store_free(bs);
 
@@ -435,7 +437,7 @@ namespace dordavel
             }
             attendi.Show();
             Application.DoEvents();
-            int bs = gis.bin_store_create(0);
+            int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
             // The list starts with the count followed by every key, the layout that
             // layer_delete_ntt_list reads at the end.
             gis.bin_store_ins_long(bs, num_selected);
@@ -462,7 +464,7 @@ namespace dordavel
 
 
             // creare un layer temporaneo
-            gis.layer_define("vectorialized", 3);
+            gis.layer_define("vectorialized", (int)GEOMETRIES.SURFACE);
             gis.context_clear("vectorialized");
             // The buffer must exist before it is filled, filtered and vectorialized, and is closed
             // right after.
@@ -699,7 +701,7 @@ namespace dordavel
                 if (codice != 0 && !costanti.codici_non_aggregano.Contains(codice))
                 {
                     int codice_vicino;
-                    int bs = gis.bin_store_create(0);
+                    int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
                     // The bin store returns the neighbour count, then for each neighbour its id
                     // and a distance.
                     gis.context_extract_ntts("ll_suolo", "neighbors:" + id_poligono.ToString(), bs);
@@ -793,7 +795,7 @@ namespace dordavel
                 gis.context_set("ll_suolo_picked");
                 // Keys are collected into a count-prefixed list and deleted from the base layer,
                 // because the picked context only mirrors it.
-                int bs = gis.bin_store_create(0);
+                int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
                 gis.bin_store_ins_long(bs, gis.context_count("ll_suolo_picked"));
                 gis.rs_goto_begin();
                 while (gis.rs_eof() == 0)
@@ -825,7 +827,7 @@ namespace dordavel
             {
                 gis.context_set("ll_tare_picked");
                 // Same count-then-keys list as for land-use deletion, applied to tares.
-                int bs = gis.bin_store_create(0);
+                int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
                 gis.bin_store_ins_long(bs, gis.context_count("ll_tare_picked"));
                 gis.rs_goto_begin();
                 while (gis.rs_eof() == 0)
@@ -857,7 +859,7 @@ namespace dordavel
             {
                 gis.context_set("ll_el_lin_picked");
                 // Same count-then-keys list as for land-use deletion, applied to lines.
-                int bs = gis.bin_store_create(0);
+                int bs = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
                 gis.bin_store_ins_long(bs, gis.context_count("ll_el_lin_picked"));
                 gis.rs_goto_begin();
                 while (gis.rs_eof() == 0)

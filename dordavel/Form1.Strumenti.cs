@@ -8,6 +8,7 @@ using dordavel.siti_class_fun;
 using System.IO;
 using Microsoft.Win32;
 using System.Drawing.Drawing2D;
+using lordeLix;
 
 namespace dordavel
 {
@@ -184,7 +185,7 @@ namespace dordavel
 
             gis.context_set_ext("ll_suolo_picked", 0, 1, "");
 
-            int istore = gis.bin_store_create(0);
+            int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
             // The intersection is computed only for the key of the current record of
             // ll_suolo_picked, which is the first one after the set_ext above, even when several
             // polygons are picked.
@@ -385,11 +386,11 @@ namespace dordavel
         }
         private string get_fogli_desc(string idletto)
         {
-            int istore = gis.bin_store_create(1);
+            int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             gis.bin_store_ins_long(istore, Int32.Parse(idletto));
             gis.bin_store_commit(istore);
 
-            gis.remote_call_server_ext(1, remote_server_catasto, costanti.conn_name, "comune_from_idfoglio", istore, "", "ll_una_stringa", 1, "", "Caption:Remote error","");
+            gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "comune_from_idfoglio", istore, "", "ll_una_stringa", 1, "", "Caption:Remote error","");
             gis.bin_store_free(istore);
 
             int esi = 0;
@@ -580,7 +581,7 @@ namespace dordavel
         private void gis_MouseDrag(object sender, AxlordeLix._DmeltetiaEvents_MouseDragEvent e)
         {
             gis.dispaly_message("");
-            int istore = gis.bin_store_create(0);
+            int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
             bool rimozioni = false;
             // The value 2 is written ahead of the list of keys to delete.
             gis.bin_store_ins_long(istore, 2);
@@ -728,7 +729,7 @@ namespace dordavel
             frmclassifica.Show(this);
             // The store starts with the sheet id, then holds one record per parameter, and ends
             // with a marker byte of 0.
-            int parm = gis.bin_store_create(1);
+            int parm = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             gis.bin_store_ins_long(parm, scelte_utente.id_foglio);
             gis.context_set("ll_suolo");
             gis.rs_goto_begin();
@@ -809,10 +810,10 @@ namespace dordavel
             gis.rs_define("rs_know_params", "codice int,parametro string,count int,min int,max int,avg int,descr string");
             gis.layer_define("ll_know_params", (int)GEOMETRIES.NONE);
             gis.rs_bind("rs_know_params", "ll_know_params");
-            int istore = gis.bin_store_create(1);
+            int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             gis.bin_store_ins_long(istore, scelte_utente.id_foglio);
             gis.bin_store_commit(istore);
-            gis.remote_call_server_ext(1, remote_server_catasto, costanti.conn_name, "know_leggi_parametri", istore, "", "ll_know_params", 1, "", "Caption:Remote error","");
+            gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "know_leggi_parametri", istore, "", "ll_know_params", 1, "", "Caption:Remote error","");
             gis.bin_store_free(istore);
             int risultato2 = 0;
             gis.remote_get_request_queue(ref risultato2);
@@ -975,10 +976,10 @@ namespace dordavel
             // compared with the visible map.
             gis.window_get_coordinate("margin:-5;pos:top-left", ref xmin, ref ymin);
             gis.window_get_coordinate("margin:+5;pos:bottom-right", ref x_max, ref y_max);
-            int istore = gis.bin_store_create(1);
+            int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             gis.bin_store_ins_spatial_box(istore, xmin, ymin, x_max, y_max);
             gis.bin_store_commit(istore);
-            gis.remote_call_server_ext(1, remote_server_catasto, costanti.conn_name, "get_ifni", istore, "", "ll_ifni", 1, "", "Caption:Remote error", "");
+            gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "get_ifni", istore, "", "ll_ifni", 1, "", "Caption:Remote error", "");
             gis.bin_store_free(istore);
             // DoEvents lets the wait form paint before the blocking wait on the request queue.
             attendi.Show();

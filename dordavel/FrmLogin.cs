@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -247,26 +249,26 @@ namespace dordavel
              
             // Every result layer and its record set must be defined and bound before the server
             // calls below fill them by layer name.
-            mio_padre.gis.layer_define("ll_login", 4);
+            mio_padre.gis.layer_define("ll_login", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_login", "ruolo varchar2(20)");
             mio_padre.gis.rs_bind("rs_login", "ll_login");
-            mio_padre.gis.layer_define("ll_cod_vari", 4);
+            mio_padre.gis.layer_define("ll_cod_vari", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_cod_vari", "COD_CLASSE long,DESCRIZIONE varchar2(255),STILE varchar2(2048)," +
                 "STILE_PIANTE varchar2(2048),AGGREGALO int,OBBLIGA_SPECIE int");
             mio_padre.gis.rs_bind("rs_cod_vari", "ll_cod_vari");
-            mio_padre.gis.layer_define("ll_cod_esteso", 4);
+            mio_padre.gis.layer_define("ll_cod_esteso", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_cod_esteso", "cod_refresh long,cod_esteso long,descrizione string");
             mio_padre.gis.rs_bind("rs_cod_esteso", "ll_cod_esteso");
-            mio_padre.gis.layer_define("ll_codici_promiscui", 4);
+            mio_padre.gis.layer_define("ll_codici_promiscui", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_codici_promiscui", "codice long,DESCRIZIONE varchar2(255)");
             mio_padre.gis.rs_bind("rs_codici_promiscui", "ll_codici_promiscui");
-            mio_padre.gis.layer_define("ll_id_indirizzo", 4);
+            mio_padre.gis.layer_define("ll_id_indirizzo", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_id_indirizzo", "id_indirizzo long");
             mio_padre.gis.rs_bind("rs_id_indirizzo", "ll_id_indirizzo");
 
             // The buffer carries the upper-cased user name and the work id as the arguments of the
             // "ruolo_utente" call. It is freed on both paths below.
-            int hbin = mio_padre.gis.bin_store_create(1);
+            int hbin = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_string(hbin, txtNome.Text.ToUpper(), txtNome.Text.Length);
             mio_padre.gis.bin_store_ins_long(hbin, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(hbin);
@@ -329,22 +331,22 @@ namespace dordavel
             // closes the server in the else branch.
             if (ok == 2)
             {
-                mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+                mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                     "ruolo_utente", hbin, "", "ll_login", 1, "", "caption:Login error", "");
 
                 // Reference tables are fetched only while their layer is empty, so a retry after a
                 // failed login does not load them twice.
                 if (mio_padre.gis.context_count("ll_cod_vari") == 0)
-                    mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+                    mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                         "load_cod_utilizzo", 0, "", "ll_cod_vari", 1, "", "caption:Login error", "");
                 if (mio_padre.gis.context_count("ll_id_indirizzo") == 0)
-                    mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+                    mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                         "get_id_indirizzo", 0, "", "ll_id_indirizzo", 1, "", "caption:Login error", "");
                 if (mio_padre.gis.context_count("ll_codici_promiscui") == 0)
-                    mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+                    mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                         "load_codici_promiscui", 0, "", "ll_codici_promiscui", 1, "", "caption:Login error", "");
                 if (mio_padre.gis.context_count("ll_cod_esteso") == 0)
-                    mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+                    mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                         "load_codici_estesi", 0, "", "ll_cod_esteso", 1, "", "caption:Login error", "");
 
                 mio_padre.gis.bin_store_free(hbin);

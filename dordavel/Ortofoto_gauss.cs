@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using lordeLix;
 
 
 namespace dordavel
@@ -257,7 +258,7 @@ namespace dordavel
                                     // goes in twice, the second time after idpath, then width,
                                     // height and quality. Reordering these breaks the call.
                                     size_img_x += 1;
-                                    binhandle = gis.bin_store_create(1);
+                                    binhandle = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                                     gis.bin_store_ins_double(binhandle, dx);
                                     gis.bin_store_ins_double(binhandle, deltamap + size_img_x * unitsPerPixel);
                                     gis.bin_store_ins_double(binhandle, dx + size_img_x * unitsPerPixel);

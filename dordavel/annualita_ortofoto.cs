@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -22,9 +24,9 @@ namespace dordavel
         {
             AxlordeLix.Axmeltetia gis = mio_padre.gis;
             gis.rs_define("rs_voli", "id_path long,volo varchar2(20)");
-            gis.layer_define("ll_voli", 4);
+            gis.layer_define("ll_voli", (int)GEOMETRIES.NONE);
             gis.rs_bind("rs_voli", "ll_voli");
-            gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "elenco_voli", 0, "", "ll_voli", 1, "", "Caption:Remote error", "");
             int risultato = 0;
             gis.remote_get_request_queue(ref risultato);

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.Globalization;
+using lordeLix;
 
 namespace dordavel {
     public partial class classifica_selezione : Form {
@@ -57,7 +58,7 @@ namespace dordavel {
                     if(mio_padre.gis.rs_get_fl("min") <= valore_attuale && mio_padre.gis.rs_get_fl("max") >= valore_attuale){
                         // Both operands are doubles, so a zero total gives an infinite or NaN
                         // weight rather than an exception.
-                        double weight = (double)mio_padre.gis.rs_get_fl("count") / (double)occorrenze_totali;
+                        double weight = (double)mio_padre.gis.rs_get_fl("count") / occorrenze_totali;
                         double diff = Math.Abs(valore_attuale - mio_padre.gis.rs_get_fl("avg")) * (1-weight);
                         if (diff <= min_diff) {
                             min_diff = diff;
@@ -264,7 +265,7 @@ namespace dordavel {
                     // The store receives a count first, followed by that many (long key, double
                     // distance) pairs. The reads must follow that order, and the store must be
                     // freed afterwards.
-                    int res = gis.bin_store_create(0);
+                    int res = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
                     gis.context_extract_ntts("ll_suolo", "neighbors:" + parametro.ToString(), res);
 
                     int total = gis.bin_store_get_long(res);

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -23,10 +25,10 @@ namespace dordavel
 
         private void carica_fogli()
         {
-            mio_padre.gis.layer_define("ll_fogli_bloccati", 4);
+            mio_padre.gis.layer_define("ll_fogli_bloccati", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_fogli_bloccati", "id_foglio long,comune varchar2(70),foglio long,utente_lavo varchar2(20)");
             mio_padre.gis.rs_bind("rs_fogli_bloccati", "ll_fogli_bloccati");
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "fogli_bloccati", 0, "", "ll_fogli_bloccati", 1, "", "Caption:Remote error", "");
             int nr = 0;
             mio_padre.gis.remote_get_request_queue(ref nr);
@@ -55,11 +57,11 @@ namespace dordavel
             int id_foglio = int.Parse(listaFogli.SelectedItems[0].Text);
 
             // Same request as Form1_FormClosing: sheet id, then the user asking for the release.
-            int bin_handleout = mio_padre.gis.bin_store_create(1);
+            int bin_handleout = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_long(bin_handleout, id_foglio);
             mio_padre.gis.bin_store_ins_string(bin_handleout, costanti.nome_utente, costanti.nome_utente.Length);
             mio_padre.gis.bin_store_commit(bin_handleout);
-            mio_padre.gis.remote_call_server_ext(2, mio_padre.remote_server_catasto, costanti.conn_name, "sblocco_foglio",
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE, mio_padre.remote_server_catasto, costanti.conn_name, "sblocco_foglio",
                 bin_handleout, "", "execute_service", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(bin_handleout);
             int nr = 0;

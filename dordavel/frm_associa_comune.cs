@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -29,19 +31,19 @@ namespace dordavel
             //
             // Utenti
             //
-            mio_padre.gis.layer_define("ll_utenti", 4);
+            mio_padre.gis.layer_define("ll_utenti", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_utenti", "nome_utente varchar2(20),ruolo varchar2(20)");
             mio_padre.gis.rs_bind("rs_utenti", "ll_utenti");
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(stmt_handle);
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "elenco_utenti", stmt_handle, "", "ll_utenti", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(stmt_handle);
             //
             // Tutti i comuni (ll_lista_comuni is defined by Form1.initialize_gis)
             //
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "elenco_comuni", 0, "", "ll_lista_comuni", 1, "", "Caption:Remote error", "");
             int nr = 0;
             mio_padre.gis.remote_get_request_queue(ref nr);
@@ -78,14 +80,14 @@ namespace dordavel
                 return;
             string nome = cmbUtente.SelectedItem.ToString();
 
-            mio_padre.gis.layer_define("ll_comuni_utente", 4);
+            mio_padre.gis.layer_define("ll_comuni_utente", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_comuni_utente", "cf varchar2(4)");
             mio_padre.gis.rs_bind("rs_comuni_utente", "ll_comuni_utente");
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_string(stmt_handle, nome, nome.Length);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(stmt_handle);
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "comuni_utente", stmt_handle, "", "ll_comuni_utente", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(stmt_handle);
             int nr = 0;
@@ -153,17 +155,17 @@ namespace dordavel
             }
             string nome = cmbUtente.SelectedItem.ToString();
 
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_string(stmt_handle, nome, nome.Length);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             foreach (string cf in scelti)
             {
-                mio_padre.gis.bin_store_ins_char(stmt_handle, (byte)1);
+                mio_padre.gis.bin_store_ins_char(stmt_handle, 1);
                 mio_padre.gis.bin_store_ins_string(stmt_handle, cf, cf.Length);
             }
-            mio_padre.gis.bin_store_ins_char(stmt_handle, (byte)0);
+            mio_padre.gis.bin_store_ins_char(stmt_handle, 0);
             mio_padre.gis.bin_store_commit(stmt_handle);
-            mio_padre.gis.remote_call_server_ext(2, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE, mio_padre.remote_server_catasto, costanti.conn_name,
                 "associa_comuni", stmt_handle, "", "execute_service", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(stmt_handle);
             int nr = 0;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -29,14 +31,14 @@ namespace dordavel
         /// </summary>
         private void carica_utenti()
         {
-            mio_padre.gis.layer_define("ll_utenti", 4);
+            mio_padre.gis.layer_define("ll_utenti", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_utenti", "nome_utente varchar2(20),ruolo varchar2(20)");
             mio_padre.gis.rs_bind("rs_utenti", "ll_utenti");
 
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(stmt_handle);
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                 "elenco_utenti", stmt_handle, "", "ll_utenti", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(stmt_handle);
             int nr = 0;
@@ -77,12 +79,12 @@ namespace dordavel
             string nome = cmbUtente.SelectedItem.ToString();
             string ruolo = cmbRuolo.SelectedItem.ToString();
 
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             mio_padre.gis.bin_store_ins_string(stmt_handle, nome, nome.Length);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             mio_padre.gis.bin_store_ins_string(stmt_handle, ruolo, ruolo.Length);
             mio_padre.gis.bin_store_commit(stmt_handle);
-            mio_padre.gis.remote_call_server_ext(2, mio_padre.remote_server_catasto, costanti.conn_name,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE, mio_padre.remote_server_catasto, costanti.conn_name,
                 "assegna_ruolo", stmt_handle, "", "execute_service", 1, "", "Caption:Remote error", "");
             mio_padre.gis.bin_store_free(stmt_handle);
             int nr = 0;

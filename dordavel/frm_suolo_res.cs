@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
+using dordavel.siti_class_fun;
 
 namespace dordavel
 {
@@ -35,7 +36,7 @@ namespace dordavel
 
             // Same computation as Form1.calcola_percentuale_completamento: area minus cover,
             // then split into single polygons; slivers under 1 mq left by shared borders go.
-            gis.layer_define("ll_tmp", 3);
+            gis.layer_define("ll_tmp", (int)GEOMETRIES.SURFACE);
             gis.rs_define("rs_tmp_res", "area double");
             gis.rs_bind("rs_tmp_res", "ll_tmp");
             gis.style_define("ss_tmp_res", "fill_color:120,255,0,0;line_color:255,255,0,0;line_width:2");

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using lordeLix;
+using dordavel.siti_class_fun;
 
 
 namespace dordavel
@@ -45,18 +47,18 @@ namespace dordavel
             //
             // Riempe la lista
             //
-            mio_padre.gis.layer_define("ll_province", 4);
+            mio_padre.gis.layer_define("ll_province", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_province", "istatp varchar2(3),deno_prov varchar2(30),quanti_comuni long");
             mio_padre.gis.rs_bind("rs_province", "ll_province");
 
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             // Parameter order (user name, job id) must match what the "prov_utente" procedure on
             // the server expects.
             mio_padre.gis.bin_store_ins_string(stmt_handle, costanti.nome_utente, costanti.nome_utente.Length);
             mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(stmt_handle);
 
-            mio_padre.gis.remote_call_server_ext(1,
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL,
                                                 mio_padre.remote_server_catasto,
                                                 costanti.conn_name,
                                                 "prov_utente",
@@ -150,18 +152,18 @@ namespace dordavel
                 //
                 // Riempe la lista dei comuni
                 //
-                mio_padre.gis.layer_define("ll_comuni", 4);
+                mio_padre.gis.layer_define("ll_comuni", (int)GEOMETRIES.NONE);
                 mio_padre.gis.rs_define("rs_comuni", "istatc varchar2(4),nome varchar2(70),cod_nazionale varchar2(4),id_comune long,id_sfondo long,id_infra long,VOLO_SFONDO varchar2(20),VOLO_INFRA varchar2(20),lavora_per_comune varchar2(1)");
                 mio_padre.gis.rs_bind("rs_comuni", "ll_comuni");
 
                 //
-                int stmt_handle = mio_padre.gis.bin_store_create(1);
+                int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                 mio_padre.gis.bin_store_ins_string(stmt_handle, costanti.nome_utente, costanti.nome_utente.Length);
                 mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
                 mio_padre.gis.bin_store_ins_string(stmt_handle, comu, comu.Length);
                 mio_padre.gis.bin_store_commit(stmt_handle);
 
-                mio_padre.gis.remote_call_server_ext(1,
+                mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL,
                                                 mio_padre.remote_server_catasto,
                                                 costanti.conn_name,
                                                 "comu_utente_all",
@@ -247,16 +249,16 @@ namespace dordavel
             //
             mio_padre.gis.session_add((int.Parse(this.listaComu.SelectedItems[0].SubItems[4].Text)));
             //
-            mio_padre.gis.layer_define("ll_listafo", 4);
+            mio_padre.gis.layer_define("ll_listafo", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_listafo", "tavola long,stato varchar2(1),id_foglio long,nota varchar2(2048),lavoro_bo long,foglio long,utente_lavo varchar2(20),data_lavo varchar2(20),dataesteso string(20),DATA_QUALITA string(20),UTENTE_QUALITA string,NOTE_QUALITA string,particelle int");
             mio_padre.gis.rs_bind("rs_listafo", "ll_listafo");
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             // comu must be numeric, because int.Parse throws otherwise. Callers pass the hidden
             // "ID" column of the municipality list.
             mio_padre.gis.bin_store_ins_long(stmt_handle, int.Parse(comu));
             mio_padre.gis.bin_store_commit(stmt_handle);
 
-            mio_padre.gis.remote_call_server_ext(1, mio_padre.remote_server_catasto, costanti.conn_name, "fogli_comune_ut_np", stmt_handle, "", "ll_listafo", 1, "", "Caption: Remote error", "");
+            mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name, "fogli_comune_ut_np", stmt_handle, "", "ll_listafo", 1, "", "Caption: Remote error", "");
             //
             mio_padre.gis.bin_store_free(stmt_handle);
             int nr = 0;
@@ -468,11 +470,11 @@ namespace dordavel
             int id_foglio = 0;
             int nr = 0;
             //
-            mio_padre.gis.layer_define("ll_id_foglio", 4);
+            mio_padre.gis.layer_define("ll_id_foglio", (int)GEOMETRIES.NONE);
             mio_padre.gis.rs_define("rs_id_foglio", "id_foglio long");
             mio_padre.gis.rs_bind("rs_id_foglio", "ll_id_foglio");
 
-            int stmt_handle = mio_padre.gis.bin_store_create(1);
+            int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
             // Tag holds the municipality id the sheet list was loaded for, not the current
             // municipality selection. This keeps the request tied to the rows actually shown.
             mio_padre.gis.bin_store_ins_long(stmt_handle, int.Parse(this.listaFogli.Tag.ToString()));
