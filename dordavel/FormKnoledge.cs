@@ -26,12 +26,12 @@ namespace dordavel
             mio_padre.gis.rs_goto_begin();
             while (mio_padre.gis.rs_eof() == 0)
             {
-                ListViewItem ds = listView1.Items.Add(mio_padre.gis.rs_get_fl("codice").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fs("parametro"));
-                ds.SubItems.Add(mio_padre.gis.rs_get_fl("count").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fl("min").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fl("max").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fl("avg").ToString());
+                ListViewItem riga = listView1.Items.Add(mio_padre.gis.rs_get_fl("codice").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fs("parametro"));
+                riga.SubItems.Add(mio_padre.gis.rs_get_fl("count").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fl("min").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fl("max").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fl("avg").ToString());
                 mio_padre.gis.rs_goto_next();
             }
         }

@@ -272,7 +272,7 @@ namespace dordavel
             mio_padre.gis.bin_store_ins_string(hbin, txtNome.Text.ToUpper(), txtNome.Text.Length);
             mio_padre.gis.bin_store_ins_long(hbin, costanti.id_lavoro);
             mio_padre.gis.bin_store_commit(hbin);
-            byte ok = 0;
+            byte esito = 0;
             // The server is opened once per session. Later attempts reuse it and only register a
             // new connection with the new credentials.
             if (mio_padre.server_opened == false)
@@ -314,22 +314,22 @@ namespace dordavel
                     regkey.Close();
                 }
             }
-            // If the server is not open, ok stays 0. That matches none of the codes below and goes
+            // If the server is not open, esito stays 0. That matches none of the codes below and goes
             // to the else branch at the end.
             if (mio_padre.server_opened == true)
-            ok = mio_padre.gis.remote_register_connection(mio_padre.remote_server_catasto, costanti.conn_name,
+            esito = mio_padre.gis.remote_register_connection(mio_padre.remote_server_catasto, costanti.conn_name,
                                     string.Format("buffer_path={0};user={1};pass={2};version={3}",
                                     costanti.percorso_cache, txtNome.Text, txtPass.Text, costanti.service_build_number));
-            if (ok == 1)
+            if (esito == 1)
                 MessageBox.Show("Nome utente/password errata", "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            if (ok == 100)
+            if (esito == 100)
                 MessageBox.Show("Il server non riconosce il servizio richiesto", "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            if (ok == 101)
+            if (esito == 101)
                 MessageBox.Show("Il server è troppo 'recente' per il client corrente, è necessario aggiornare il software.", "Avviso",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             // 2 is the only success code. 1, 100 and 101 are known failures, and every non-2 value
             // closes the server in the else branch.
-            if (ok == 2)
+            if (esito == 2)
             {
                 mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, mio_padre.remote_server_catasto, costanti.conn_name,
                     "ruolo_utente", hbin, "", "ll_login", 1, "", "caption:Login error", "");

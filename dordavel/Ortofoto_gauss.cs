@@ -169,8 +169,8 @@ namespace dordavel
                     siti_format quali = new siti_format(qual / 100.0);
                     siti_format lex = new siti_format(dx);
                     siti_format rix = new siti_format(dx + size_img_x * unitsPerPixel);
-                    siti_format suy = new siti_format(deltamap);
-                    siti_format giuy = new siti_format(deltamap + size_img_x * unitsPerPixel);
+                    siti_format giuy = new siti_format(deltamap);
+                    siti_format suy = new siti_format(deltamap + size_img_x * unitsPerPixel);
                     // cxp1 is built from np, which the y loop never changes, so it holds the
                     // column index. Both indices are zero-padded to 5 digits so file names have a
                     // fixed layout.
@@ -184,8 +184,8 @@ namespace dordavel
                             "&filenamefield=%28SELECT+PATH+FROM+sitifotf+B+WHERE+B.ID_PATH+%3D+" + idpath.ToString() + "%29+%7C%7C+nome&width=" + size_img_x.ToString() +
                             "&x1=" + lex.ToString() +
                             "&x2=" + rix.ToString() +
-                            "&y1=" + suy.ToString() +
-                            "&y2=" + giuy.ToString();
+                            "&y1=" + giuy.ToString() +
+                            "&y2=" + suy.ToString();
                     }
 
                     // Restores the grid size before the file name and the step arithmetic below

@@ -193,18 +193,18 @@ namespace dordavel {
 
             // The key of the picked record tells img_compute_raster_infos which ll_suolo record
             // receives the computed fields.
-            int parametro = gis.rs_current_key();
+            int chiave_suolo = gis.rs_current_key();
 
             gis.img_open_buffer("segm");
             gis.img_fill_buffer("segm", "1ortofoto", param.ToString());
-            gis.img_compute_raster_infos("segm", "ll_suolo", "avg_r:ar;avg_g:ag;avg_b:ab;std_r:sr;std_g:sg;std_b:sb;key:" + parametro.ToString());
+            gis.img_compute_raster_infos("segm", "ll_suolo", "avg_r:ar;avg_g:ag;avg_b:ab;std_r:sr;std_g:sg;std_b:sb;key:" + chiave_suolo.ToString());
             gis.img_close_buffer("segm");
 
             // The same buffer name is reused for the second photo layer, so it must be closed
             // before it is reopened.
             gis.img_open_buffer("segm");
             gis.img_fill_buffer("segm", "2ortofoto", param.ToString());
-            gis.img_compute_raster_infos("segm", "ll_suolo", "avg_r:irar;avg_g:irag;avg_b:irab;std_r:irsr;std_g:irsg;std_b:irsb;key:" + parametro.ToString());
+            gis.img_compute_raster_infos("segm", "ll_suolo", "avg_r:irar;avg_g:irag;avg_b:irab;std_r:irsr;std_g:irsg;std_b:irsb;key:" + chiave_suolo.ToString());
             gis.img_close_buffer("segm");
 
             // Selects the picked context again so that the fields just written can be read back.
@@ -266,7 +266,7 @@ namespace dordavel {
                     // distance) pairs. The reads must follow that order, and the store must be
                     // freed afterwards.
                     int res = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_NORMAL);
-                    gis.context_extract_ntts("ll_suolo", "neighbors:" + parametro.ToString(), res);
+                    gis.context_extract_ntts("ll_suolo", "neighbors:" + chiave_suolo.ToString(), res);
 
                     int total = gis.bin_store_get_long(res);
                     Dictionary<int, double> confinanti = new Dictionary<int, double>();

@@ -39,10 +39,10 @@ namespace dordavel
             mio_padre.gis.context_set_ext("ll_fogli_bloccati", 0, 1, "");
             while (mio_padre.gis.rs_eof() == 0)
             {
-                ListViewItem ds = listaFogli.Items.Add(mio_padre.gis.rs_get_fl("id_foglio").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fs("comune"));
-                ds.SubItems.Add(mio_padre.gis.rs_get_fl("foglio").ToString());
-                ds.SubItems.Add(mio_padre.gis.rs_get_fs("utente_lavo"));
+                ListViewItem riga = listaFogli.Items.Add(mio_padre.gis.rs_get_fl("id_foglio").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fs("comune"));
+                riga.SubItems.Add(mio_padre.gis.rs_get_fl("foglio").ToString());
+                riga.SubItems.Add(mio_padre.gis.rs_get_fs("utente_lavo"));
                 mio_padre.gis.rs_goto_next();
             }
         }

@@ -125,9 +125,9 @@ namespace dordavel
                     if (mio_padre.gis.rs_get_fl("ip") == ip)
                     {
                         string cf = mio_padre.gis.rs_get_fs("cf");
-                        ListViewItem ds = listaComu.Items.Add(cf);
-                        ds.SubItems.Add(mio_padre.gis.rs_get_fs("nome"));
-                        ds.Checked = scelti.Contains(cf);
+                        ListViewItem riga = listaComu.Items.Add(cf);
+                        riga.SubItems.Add(mio_padre.gis.rs_get_fs("nome"));
+                        riga.Checked = scelti.Contains(cf);
                     }
                     mio_padre.gis.rs_goto_next();
                 }

@@ -208,8 +208,8 @@ namespace dordavel
             int idsuolo, cod;
             double area, peri;
             string car;
-            ListViewItem t;
-            System.Collections.Hashtable miamappa = new System.Collections.Hashtable();
+            ListViewItem riga;
+            System.Collections.Hashtable codici_con_esteso = new System.Collections.Hashtable();
             // Collects the distinct cod_refresh values in ll_cod_esteso. A parcel passes the
             // filter only when its codice is one of them. Duplicate values are stored once.
             if (soloRichiesto)
@@ -217,8 +217,8 @@ namespace dordavel
                 gis.context_set_ext("ll_cod_esteso", 0, 1, "");
                 while (gis.rs_eof() == 0)
                 {
-                    if (!miamappa.Contains(gis.rs_get_fl("cod_refresh")))
-                        miamappa.Add(gis.rs_get_fl("cod_refresh"), gis.rs_get_fl("cod_refresh"));
+                    if (!codici_con_esteso.Contains(gis.rs_get_fl("cod_refresh")))
+                        codici_con_esteso.Add(gis.rs_get_fl("cod_refresh"), gis.rs_get_fl("cod_refresh"));
                     gis.rs_goto_next();
                 }
 
@@ -243,7 +243,7 @@ namespace dordavel
                 {
                     if (soloRichiesto)
                     {
-                        if (!miamappa.Contains(gis.rs_get_fl("codice")))
+                        if (!codici_con_esteso.Contains(gis.rs_get_fl("codice")))
                         {
                             prosegui = false;
                         }
@@ -254,18 +254,18 @@ namespace dordavel
                     area = gis.rs_current_area();
                     peri = gis.rs_current_perimeter();
                     cod = gis.rs_get_fl("codice");
-                    t = listView1.Items.Add(idsuolo.ToString());
-                    t.SubItems.Add(cod.ToString());
+                    riga = listView1.Items.Add(idsuolo.ToString());
+                    riga.SubItems.Add(cod.ToString());
                     // Area and perimeter are rounded to whole units and right-padded to 8
                     // characters. The column sorter still sees these as text.
                     car = string.Format("{0,8}", Math.Round(area).ToString());
-                    t.SubItems.Add(car);
+                    riga.SubItems.Add(car);
                     car = string.Format("{0,8}", Math.Round(peri).ToString());
-                    t.SubItems.Add(car);
+                    riga.SubItems.Add(car);
                     car = gis.rs_get_fs("attendibilita");
-                    t.SubItems.Add(car);
+                    riga.SubItems.Add(car);
                     car = gis.rs_get_fs("corine");
-                    t.SubItems.Add(car);
+                    riga.SubItems.Add(car);
                 }
                 gis.rs_goto_next();
 
@@ -349,8 +349,8 @@ namespace dordavel
                     // Each menu text begins with the code padded to 5 characters.
                     // contextEsteso_ItemClicked reads those first 5 characters back, so the two
                     // formats have to stay aligned.
-                    siti_format codicey = new siti_format(gis.rs_get_fl("cod_esteso"), 5, ' ');
-                    contextEsteso.Items.Add(codicey.ToString() + "   " + gis.rs_get_fs("descrizione"));
+                    siti_format codice_esteso = new siti_format(gis.rs_get_fl("cod_esteso"), 5, ' ');
+                    contextEsteso.Items.Add(codice_esteso.ToString() + "   " + gis.rs_get_fs("descrizione"));
                     gis.rs_goto_next();
                 }
             }

@@ -86,9 +86,9 @@ namespace dordavel
             mio_padre.gis.rs_goto_begin();
             while (mio_padre.gis.rs_eof() == 0)
             {
-                ListViewItem ds = this.listaProv.Items.Add(mio_padre.gis.rs_get_is(0));
-                ds.SubItems.Add(mio_padre.gis.rs_get_is(1));
-                ds.SubItems.Add(mio_padre.gis.rs_get_is(2));
+                ListViewItem riga = this.listaProv.Items.Add(mio_padre.gis.rs_get_is(0));
+                riga.SubItems.Add(mio_padre.gis.rs_get_is(1));
+                riga.SubItems.Add(mio_padre.gis.rs_get_is(2));
                 //
                 mio_padre.gis.rs_goto_next();
             }
@@ -133,10 +133,10 @@ namespace dordavel
             //
             // Se non ho un codice provincia definito, ho finito.
             //
-            string comu = this.listaProv.SelectedItems[0].SubItems[0].Text;
+            string cod_provincia = this.listaProv.SelectedItems[0].SubItems[0].Text;
             //
             //
-            if (comu.Length > 0)
+            if (cod_provincia.Length > 0)
             {
                 //
                 // Se gia' la lista corrente e' la stessa non faccio nulla
@@ -144,7 +144,7 @@ namespace dordavel
                 if (this.listaComu.Tag != null)
                 {
                     //
-                    if (this.listaComu.Tag.Equals(comu))
+                    if (this.listaComu.Tag.Equals(cod_provincia))
                         return;
                 }
                 //
@@ -160,7 +160,7 @@ namespace dordavel
                 int stmt_handle = mio_padre.gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
                 mio_padre.gis.bin_store_ins_string(stmt_handle, costanti.nome_utente, costanti.nome_utente.Length);
                 mio_padre.gis.bin_store_ins_long(stmt_handle, costanti.id_lavoro);
-                mio_padre.gis.bin_store_ins_string(stmt_handle, comu, comu.Length);
+                mio_padre.gis.bin_store_ins_string(stmt_handle, cod_provincia, cod_provincia.Length);
                 mio_padre.gis.bin_store_commit(stmt_handle);
 
                 mio_padre.gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL,
@@ -181,7 +181,7 @@ namespace dordavel
                 if (nr == 0)
                 {
                     // Segnalo che la lista e' corrente
-                    this.listaComu.Tag = comu;
+                    this.listaComu.Tag = cod_provincia;
                 }
                 else
                     this.listaComu.Tag = null;
@@ -196,14 +196,14 @@ namespace dordavel
                 mio_padre.gis.rs_goto_begin();
                 while (mio_padre.gis.rs_eof() == 0)
                 {
-                    ListViewItem ds = this.listaComu.Items.Add(mio_padre.gis.rs_get_is(0));
-                    ds.SubItems.Add(mio_padre.gis.rs_get_is(1));
-                    ds.SubItems.Add(mio_padre.gis.rs_get_is(2));
-                    ds.SubItems.Add(mio_padre.gis.rs_get_is(3));
+                    ListViewItem riga = this.listaComu.Items.Add(mio_padre.gis.rs_get_is(0));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(1));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(2));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(3));
                     // ID numerico
                     int id = mio_padre.gis.rs_current_key();
-                    ds.SubItems.Add(id.ToString());
-                    ds.SubItems.Add(mio_padre.gis.rs_get_fs("lavora_per_comune"));
+                    riga.SubItems.Add(id.ToString());
+                    riga.SubItems.Add(mio_padre.gis.rs_get_fs("lavora_per_comune"));
                     //
                     mio_padre.gis.rs_goto_next();
                 }
@@ -275,7 +275,7 @@ namespace dordavel
                 this.listaFogli.Tag = null;
             //
             this.listaFogli.Items.Clear();
-            ListViewItem cs;
+            ListViewItem riga;
 
             int tavola = 0;
             // lavora_per_comune was copied from the selected municipality row just before this
@@ -333,28 +333,28 @@ namespace dordavel
 
                 if (insri)
                 {
-                    cs = this.listaFogli.Items.Add(mio_padre.gis.rs_get_is(0));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(1));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(2));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(3));
+                    riga = this.listaFogli.Items.Add(mio_padre.gis.rs_get_is(0));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(1));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(2));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(3));
                     //
                     if (mio_padre.gis.rs_get_il(4) > 0)
-                        cs.SubItems.Add("In lav");
+                        riga.SubItems.Add("In lav");
                     else
-                        cs.SubItems.Add("");
+                        riga.SubItems.Add("");
                     //
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(5));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(6));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(7));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(5));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(6));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(7));
                     //
                     //
                     string deta_fo = mio_padre.gis.rs_get_is(8);
-                    cs.SubItems.Add(deta_fo);
+                    riga.SubItems.Add(deta_fo);
                     //
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(9));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(10));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(11));
-                    cs.SubItems.Add(mio_padre.gis.rs_get_is(12));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(9));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(10));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(11));
+                    riga.SubItems.Add(mio_padre.gis.rs_get_is(12));
                     //
                     if (scelte_utente.work_esteso == true)
                     {
@@ -362,36 +362,36 @@ namespace dordavel
                         {
                             //
                             if (deta_fo.Length == 0)
-                                cs.BackColor = Color.Gray;
+                                riga.BackColor = Color.Gray;
                             else
-                                cs.BackColor = Color.Green;
+                                riga.BackColor = Color.Green;
                         }
                         else
                         {
                             if (mio_padre.gis.rs_get_is(1).Equals("S"))
-                                cs.BackColor = Color.Red;
+                                riga.BackColor = Color.Red;
                             if (mio_padre.gis.rs_get_is(1).Equals("R"))
-                                cs.BackColor = Color.Yellow;
+                                riga.BackColor = Color.Yellow;
                             if (mio_padre.gis.rs_get_is(1).Equals("B"))
-                                cs.BackColor = Color.Orange;
+                                riga.BackColor = Color.Orange;
                         }
                     }
                     else
                     {
                         if (mio_padre.gis.rs_get_is(1).Equals("I"))
-                            cs.BackColor = Color.Gray;
+                            riga.BackColor = Color.Gray;
                         if (mio_padre.gis.rs_get_is(1).Equals("L"))
-                            cs.BackColor = Color.Green;
+                            riga.BackColor = Color.Green;
                         if (mio_padre.gis.rs_get_is(1).Equals("S"))
-                            cs.BackColor = Color.Red;
+                            riga.BackColor = Color.Red;
                         if (mio_padre.gis.rs_get_is(1).Equals("R"))
-                            cs.BackColor = Color.Yellow;
+                            riga.BackColor = Color.Yellow;
                         if (mio_padre.gis.rs_get_is(1).Equals("B"))
-                            cs.BackColor = Color.Orange;
+                            riga.BackColor = Color.Orange;
                     }
                     //
                     if (mio_padre.gis.rs_get_il(4) > 0)
-                        cs.ForeColor = Color.Red;
+                        riga.ForeColor = Color.Red;
                 }
                 //
                 mio_padre.gis.rs_goto_next();
