@@ -34,8 +34,8 @@ namespace dordavel
 			// Lets the wait form paint before the blocking queue query.
 			System.Windows.Forms.Application.DoEvents();
 
-			int num_request=0;
-			gis.remote_get_request_queue(ref num_request);
+			int errori=0;
+			gis.remote_get_request_queue(ref errori);
 			attendi.Hide();
 			
 		}
@@ -105,7 +105,7 @@ namespace dordavel
 
 				// Strips the length of ".current.save" from the chosen name, so the base name is
 				// right only when the user picks the ".current.save" file of a set.
-				string base_file = openFileDialog1.FileName.Substring(0, openFileDialog1.FileName.Length-1*".current.save".Length);
+				string base_file = openFileDialog1.FileName.Substring(0, openFileDialog1.FileName.Length-".current.save".Length);
 
 				if (File.Exists(base_file + ".current.save" ))
 				{

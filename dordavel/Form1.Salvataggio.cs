@@ -20,14 +20,14 @@ namespace dordavel
         {
             // Starts non-zero so that, when carica_suolo_esterno returns 0 and the queue is not
             // read, the check below still returns before anything is counted or shown.
-            int request_id = 1;
+            int errori_suolo_ext = 1;
             int num_suolo_ext = carica_suolo_esterno();
             if (num_suolo_ext > 0)
-                gis.remote_get_request_queue(ref request_id);
+                gis.remote_get_request_queue(ref errori_suolo_ext);
 
-            // A non-zero request id means a remote request is still queued, so the save is
+            // Errors reported by the queue mean the external soil did not load, so the save is
             // abandoned rather than built on external soil that may not be up to date.
-            if (request_id != 0)
+            if (errori_suolo_ext != 0)
                 return;
 
             int num_codici = 0;
@@ -84,8 +84,7 @@ namespace dordavel
             int perc_comp;
             int supe_sovrapp;
             int num_no_attendibili;
-            List<int> prog_poly = new List<int>();
-            prog_poly = estrai_poligoni_senza_dettagli();
+            List<int> prog_poly = estrai_poligoni_senza_dettagli();
             num_poligoni_non_attendibili(out num_no_attendibili);
             calcola_percentuale_completamento(out perc_comp_foglio, out perc_comp, out supe_sovrapp);
             f.num_no_dettagli = prog_poly.Count;
@@ -134,8 +133,6 @@ namespace dordavel
                     gis.bin_store_ins_string(ser_var, nota, nota.Length);
                 gis.bin_store_ins_string(ser_var, costanti.nome_utente, costanti.nome_utente.Length);
                 gis.bin_store_commit(ser_var);
-                // Mode 2 is passed as a literal here, whereas the full save names its mode through
-                // IS_REMOTE_MODE_t.
                 gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_ADD_EXEC_QUEUE,
                                                       remote_server_catasto, 
                                                       costanti.conn_name, 
@@ -148,11 +145,11 @@ namespace dordavel
                                                      "Caption:Remote error",
                                                         "");
                 gis.bin_store_free(ser_var);
-                int _req_id = 0;
-                // A queue id of 0 after the call is what this method treats as a successful send;
-                // any other value shows no message.
-                gis.remote_get_request_queue(ref _req_id);
-                if(_req_id == 0) 
+                int errori_segnalazione = 0;
+                // No errors reported by the queue after the call is what this method treats as a
+                // successful send; otherwise no message is shown.
+                gis.remote_get_request_queue(ref errori_segnalazione);
+                if(errori_segnalazione == 0) 
                     MessageBox.Show("Foglio segnalato al back office", "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Information);       
                 return;
             }
@@ -172,7 +169,6 @@ namespace dordavel
             // DoEvents lets the wait window paint before the long, blocking payload build.
             attendi.Show();
             System.Windows.Forms.Application.DoEvents();
-            int sez = 0;
             // The payload is read in order on the server, so the order of every insert and every
             // 0/1 marker below must not change. The layout is a header, then an optional quality
             // set, an optional extended set, soil polygons, tara, linear elements, mixed-soil
@@ -197,8 +193,6 @@ namespace dordavel
             else
                 gis.bin_store_ins_string(ser, nota, nota.Length);
             gis.bin_store_ins_string(ser, costanti.nome_utente, costanti.nome_utente.Length);
-            // sez counts sections for local use only; it is never written to the payload.
-            sez++;
 
             if (data_qual.Length > 0)
             {
@@ -236,7 +230,6 @@ namespace dordavel
             gis.bin_store_ins_char(ser, 0);//set_esteso
             if (gis.context_count("ll_suolo") > 0)
             {
-                sez++;
                 gis.context_set_ext("ll_suolo", 0, 1, "");
                 // Each soil record is prefixed with 1, and the list ends with the 0 below; an
                 // empty layer yields just that 0.
@@ -258,7 +251,6 @@ namespace dordavel
             if (gis.context_count("ll_tare") > 0)
             {
                 gis.bin_store_ins_char(ser, 1);
-                sez++;
                 gis.context_set_ext("ll_tare", 0, 1, "");
                 while (gis.rs_eof() == 0)
                 {
@@ -279,7 +271,6 @@ namespace dordavel
             if (gis.context_count("ll_el_lin") > 0)
             {
                 gis.bin_store_ins_char(ser, 1);
-                sez++;
                 gis.context_set_ext("ll_el_lin", 0, 1, "");
                 while (gis.rs_eof() == 0)
                 {
@@ -299,7 +290,6 @@ namespace dordavel
 
             if (gis.context_count("suolo_promiscuo") > 0)
             {
-                sez++;
                 gis.context_set_ext("suolo_promiscuo", 0, 1, "");
                 // For each mixed-soil record, the parent polygon in ll_suolo is looked up by
                 // prog_suolo. A record is written only when the parent exists and its codice is
@@ -383,15 +373,15 @@ namespace dordavel
                                                  "");
             gis.bin_store_free(ser);
 
-            int req_id = 0;
-            gis.remote_get_request_queue(ref req_id);
+            int errori_salvataggio = 0;
+            gis.remote_get_request_queue(ref errori_salvataggio);
             attendi.Hide();
             System.Windows.Forms.Application.DoEvents();
             if (_add == 0)
                 MessageBox.Show("Non è stato possibile raggiungere il server remoto. Riprovare.", "Avviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            // The save counts as done only when the call was queued and no request id is left
-            // pending; only then is hosalvato set.
-            if (req_id > 0 || _add == 0)
+            // The save counts as done only when the call was queued and the queue reports no
+            // errors; only then is hosalvato set.
+            if (errori_salvataggio > 0 || _add == 0)
                 return;
 
             hosalvato = true;
@@ -992,9 +982,9 @@ namespace dordavel
                                                  "Caption:Remote error",
                                                     "");
 			gis.bin_store_free(bin_store);
-            int req_id = 0;
-            gis.remote_get_request_queue(ref req_id);
-            if (req_id == 0)
+            int errori = 0;
+            gis.remote_get_request_queue(ref errori);
+            if (errori == 0)
             {
                 gis.context_set("unita");
                 int count_unit=gis.context_count("unita");

@@ -393,11 +393,11 @@ namespace dordavel
             gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "comune_from_idfoglio", istore, "", "ll_una_stringa", 1, "", "Caption:Remote error","");
             gis.bin_store_free(istore);
 
-            int esi = 0;
+            int errori = 0;
             string desc = "";
             // Waits for the remote call to finish before reading ll_una_stringa, which the call
             // fills.
-            gis.remote_get_request_queue(ref esi);
+            gis.remote_get_request_queue(ref errori);
             gis.context_set("ll_una_stringa");
             gis.rs_goto_begin();
             if (gis.rs_eof() == 0)
@@ -443,8 +443,8 @@ namespace dordavel
         private void reloadprimaDiSalvareToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string letto = "0";
-            // Reads the "before" set of files, which this code never writes; the sheet check works
-            // the same way as in the plain reload.
+            // Reads the "before" set of files that salva_dati writes; the sheet check works the
+            // same way as in the plain reload.
             if (File.Exists(costanti.percorso_locale + "snerefresh.current.before.save"))
             {
                 TextReader tr = new StreamReader(costanti.percorso_locale + "snerefresh.current.before.save");
@@ -779,8 +779,8 @@ namespace dordavel
             gis.remote_call_server_ext(4, remote_server_catasto, costanti.conn_name, "know_scrivi_parametri", parm, "", "execute_service", 0, "", "Caption:Remote error", "");
             gis.bin_store_free(parm);
 
-            int risultato2 = 0;
-            gis.remote_get_request_queue(ref risultato2);
+            int errori = 0;
+            gis.remote_get_request_queue(ref errori);
         }
 
         private void betweenSoilToolStripMenuItem_Click(object sender, EventArgs e)
@@ -815,10 +815,10 @@ namespace dordavel
             gis.bin_store_commit(istore);
             gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "know_leggi_parametri", istore, "", "ll_know_params", 1, "", "Caption:Remote error","");
             gis.bin_store_free(istore);
-            int risultato2 = 0;
-            gis.remote_get_request_queue(ref risultato2);
+            int errori = 0;
+            gis.remote_get_request_queue(ref errori);
             // The knowledge form opens only when the remote queue reports 0.
-            if (risultato2 == 0)
+            if (errori == 0)
             {
                 FormKnoledge fk = new FormKnoledge();
                 fk.mio_padre = this;
@@ -971,21 +971,21 @@ namespace dordavel
 
         private void caricaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            double xmin = 0, ymin = 0, x_max = 0, y_max = 0;
+            double x1 = 0, y1 = 0, x2 = 0, y2 = 0;
             // The window corners are taken with a margin of 5, which changes the box slightly
             // compared with the visible map.
-            gis.window_get_coordinate("margin:-5;pos:top-left", ref xmin, ref ymin);
-            gis.window_get_coordinate("margin:+5;pos:bottom-right", ref x_max, ref y_max);
+            gis.window_get_coordinate("margin:-5;pos:top-left", ref x1, ref y1);
+            gis.window_get_coordinate("margin:+5;pos:bottom-right", ref x2, ref y2);
             int istore = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
-            gis.bin_store_ins_spatial_box(istore, xmin, ymin, x_max, y_max);
+            gis.bin_store_ins_spatial_box(istore, x1, y1, x2, y2);
             gis.bin_store_commit(istore);
             gis.remote_call_server_ext((int)IS_REMOTE_MODE_t.ISREMMO_DIRECT_CALL, remote_server_catasto, costanti.conn_name, "get_ifni", istore, "", "ll_ifni", 1, "", "Caption:Remote error", "");
             gis.bin_store_free(istore);
             // DoEvents lets the wait form paint before the blocking wait on the request queue.
             attendi.Show();
             Application.DoEvents();
-            int risultato2 = 0;
-            gis.remote_get_request_queue(ref risultato2);
+            int errori = 0;
+            gis.remote_get_request_queue(ref errori);
             attendi.Hide();
         }
 
