@@ -29,7 +29,6 @@ namespace dordavel
             ortofoto_gauss ecw_img = new ortofoto_gauss(remote_server_catasto, gis, txtstatus, status_pbarr);
             ecw_img.prepara_files(Int32.Parse(txtVolo.Tag.ToString()), "1ortofoto");
             this.last_pixel_value = ecw_img.unitsPerPixel;
-            ecw_img = null;
 
             list_layer.SetItemChecked(lay_ortofoto.list_index, true);
         }
@@ -54,7 +53,6 @@ namespace dordavel
             ortofoto_gauss ecw_img = new ortofoto_gauss(remote_server_catasto, gis, txtstatus, status_pbarr);
             ecw_img.prepara_files(Int32.Parse(txtVoloInfra.Tag.ToString()), "2ortofoto");
             this.last_pixel_value = ecw_img.unitsPerPixel;
-            ecw_img = null;
 
             list_layer.SetItemChecked(lay_ortofoto_infra.list_index, true);
         }
@@ -565,14 +563,14 @@ namespace dordavel
                     gis.context_clear("ll_tare");
                     lay_aziende.acceso = false;
                     list_layer.SetItemChecked(lay_aziende.list_index, false);
-                    int i = 0;
+                    int errori = 0;
                     int num_queries = 0;
                     int req = 0;
                     // Drains the remote request queue. Each finished request is routed to its
                     // target layer by the service name it reports, so the order in which the
                     // server answers does not matter. The loop ends only when the queue reports
                     // nothing pending.
-                    while (gis.remote_get_request_queue(ref i) > 0)
+                    while (gis.remote_get_request_queue(ref errori) > 0)
                     {
                         req = gis.remote_check_request_queue();
                         if (req > 0)
@@ -664,7 +662,7 @@ namespace dordavel
                             }
                             else
                             {
-                                MessageBox.Show("Errore: " + gis.remote_get_request_info(req, "db_error").ToString() + "\nMessaggio: " + gis.remote_get_request_info(req, "db_error_text"), gis.remote_get_request_info(req, "function_name").ToString());
+                                MessageBox.Show("Errore: " + gis.remote_get_request_info(req, "db_error") + "\nMessaggio: " + gis.remote_get_request_info(req, "db_error_text"), gis.remote_get_request_info(req, "function_name"));
                             }
 
                             // Every handled request is cleared, whether it succeeded or failed, so
@@ -874,9 +872,7 @@ namespace dordavel
                 gis.bin_store_ins_long(id_serv, scelte_utente.id_comune);
                 gis.bin_store_ins_long(id_serv, scelte_utente.tavola);
                 gis.bin_store_commit(id_serv);
-                int retval = 0;
-
-                retval = gis.remote_call_server_ext(
+                gis.remote_call_server_ext(
                     (byte)costanti.dataset_type,
                     remote_server_catasto,
                     costanti.conn_name,
@@ -889,7 +885,7 @@ namespace dordavel
                     "Caption:Remote error",
                     "");
 
-                retval = gis.remote_call_server_ext(
+                gis.remote_call_server_ext(
                     (byte)costanti.dataset_type,
                     remote_server_catasto,
                     costanti.conn_name,
@@ -902,7 +898,7 @@ namespace dordavel
                     "Caption:Remote error",
                     "");
 
-                retval = gis.remote_call_server_ext(
+                gis.remote_call_server_ext(
                     (byte)costanti.dataset_type,
                     remote_server_catasto,
                     costanti.conn_name,
@@ -920,14 +916,14 @@ namespace dordavel
                 attendi.Show();
                 Application.DoEvents();
 
-                int reqid = 0;
-                // A request id of 0 from the queue is taken as meaning all three calls are done.
+                int errori = 0;
+                // No errors reported by the queue is taken as meaning all three calls are done.
                 // Only then are the transforms applied and the flag set; otherwise the next call
                 // tries again.
-                gis.remote_get_request_queue(ref reqid);
+                gis.remote_get_request_queue(ref errori);
 
 
-                if (reqid == 0)
+                if (errori == 0)
                 {
                     status_pbarr.Value = 0;
                     status_pbarr.Maximum = gis.context_count("ll_cxf_calib");
@@ -1009,8 +1005,8 @@ namespace dordavel
 
         /// <summary>
         /// Saves a municipality's orthophoto choice on the server. A quale of 1 means infrared; any
-        /// other value means the visible background. It returns true only when the request queue is
-        /// empty afterwards and the picked-municipality record was updated locally.
+        /// other value means the visible background. It returns true only when the request queue
+        /// reports no errors afterwards and the picked-municipality record was updated locally.
         /// </summary>
         private bool salvaimpostazionifoto(int quale, int id_foto, string strvolo)
         {
@@ -1034,9 +1030,9 @@ namespace dordavel
                 (byte)costanti.dataset_type, "", "Caption:Remote error", "");
             gis.bin_store_free(id_serv1);
 
-            int reqid = 0;
-            gis.remote_get_request_queue(ref reqid);
-            if (reqid == 0)
+            int errori = 0;
+            gis.remote_get_request_queue(ref errori);
+            if (errori == 0)
             {
                 gis.context_set("ll_comuni_picked");
                 gis.rs_goto_begin();
@@ -1077,7 +1073,6 @@ namespace dordavel
                     this.txtVolo.Tag = scelte_utente.tmp_id_path;
                 }
             }
-            win = null;
         }
 
         private void impostaOrtotofoInfrarossiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1100,7 +1095,6 @@ namespace dordavel
                     this.txtVoloInfra.Tag = scelte_utente.tmp_id_path;
                 }
             }
-            win = null;
         }
 
         /// <summary>
@@ -1112,7 +1106,7 @@ namespace dordavel
         {
             if (e.context_name.Equals("ll_suolo") && (e.ntt_id != 0))
             {
-                if (gis.key_is_pressed(49,0) != 0)
+                if (gis.key_is_pressed((int)Keys.D1, 0) != 0)
                 {
                     gis.context_set("ll_suolo_picked");
                     gis.session_add(e.ntt_id);
@@ -1141,7 +1135,7 @@ namespace dordavel
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == Convert.ToInt32(Keys.Apps))
+            if (e.KeyValue == (int)Keys.Apps)
             {
                 gis.Focus();
             }

@@ -470,8 +470,8 @@ namespace dordavel {
          // Any locked sheet is taken to hold unsaved work; answering No cancels the close, and
          // neither the unlock nor the server close runs.
          if (scelte_utente.id_foglio_locked > 0) {
-            DialogResult residp = MessageBox.Show("Ricordati di salvare, vuoi veramente uscire?", "Avviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (residp == DialogResult.No) {
+            DialogResult risposta = MessageBox.Show("Ricordati di salvare, vuoi veramente uscire?", "Avviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (risposta == DialogResult.No) {
                e.Cancel = true;
                return;
             }
@@ -480,7 +480,7 @@ namespace dordavel {
          // when a sheet is locked; the close itself runs whenever a server handle is open.
          if (remote_server_catasto != 0) {
             if (scelte_utente.id_foglio_locked > 0) {
-               int request_id_cor = 0;
+               int errori = 0;
                // The request payload is the locked sheet id followed by the user name, in that
                // order; the service reads the fields in the order they are inserted.
                int bin_handleout = gis.bin_store_create((int)IS_BUFFER_TYPE_t.ISBUFFER_OUT_ORDERED);
@@ -492,7 +492,7 @@ namespace dordavel {
                gis.bin_store_free(bin_handleout);
                // Drains the remote request queue after the unlock call, so the call is handled
                // before the server handle is closed below.
-               gis.remote_get_request_queue(ref request_id_cor);
+               gis.remote_get_request_queue(ref errori);
             }
             gis.remote_server_close(remote_server_catasto);
          }
@@ -508,7 +508,7 @@ namespace dordavel {
          // rewritten to point at the polygon's key instead.
          while (gis.rs_eof() == 0) {
             int prog_suolo = gis.rs_get_fl("prog_suolo");
-            int perimetro_suolo = gis.rs_current_key();
+            int id_poligono = gis.rs_current_key();
             // The filter is redefined on every row with the current prog_suolo. For example,
             // prog_suolo 42 gives "prog_suolo = 42".
             gis.filter_define("get_suolo_prom", string.Format("prog_suolo = {0}", prog_suolo));
@@ -516,7 +516,7 @@ namespace dordavel {
             gis.session_add_from_filter("suolo_promiscuo_corr", "get_suolo_prom");
             gis.context_set_ext("suolo_promiscuo_corr", 0, 1, "");
             while (gis.rs_eof() == 0) {
-               gis.rs_set_fl("prog_suolo", perimetro_suolo);
+               gis.rs_set_fl("prog_suolo", id_poligono);
                gis.rs_commit();
                gis.rs_goto_next();
             }

@@ -217,7 +217,7 @@ namespace dordavel
         /// Left click adds the nearest tare to the selection; any other button clears the tare
         /// selection without leaving the mode.
         /// </summary>
-        private void seleziona_piante(byte mouse_button, double map_x, double map_y)
+        private void seleziona_tare(byte mouse_button, double map_x, double map_y)
         {
             if (mouse_button == 0)
             {
@@ -243,7 +243,7 @@ namespace dordavel
             }
         }
 
-        private void aggiungi_piante(byte mouse_button, double map_x, double map_y)
+        private void aggiungi_tare(byte mouse_button, double map_x, double map_y)
         {
             if (mouse_button == 0)
             {
@@ -390,7 +390,7 @@ namespace dordavel
                 case 0: // normale
                     // In normal mode one click is offered to the tare, land-use and line layers in
                     // that order.
-                    seleziona_piante(e.mouse_button, e.map_x, e.map_y);
+                    seleziona_tare(e.mouse_button, e.map_x, e.map_y);
                     seleziona_suolo_disegnato(e.mouse_button, e.map_x, e.map_y);
                     seleziona_linee(e.mouse_button, e.map_x, e.map_y);
                     break;
@@ -401,7 +401,7 @@ namespace dordavel
                     seleziona_particella(e.mouse_button, e.map_x, e.map_y);
                     break;
                 case 3: // aggiungi punti tara
-                    aggiungi_piante(e.mouse_button, e.map_x, e.map_y);
+                    aggiungi_tare(e.mouse_button, e.map_x, e.map_y);
                     break;
                 case 4: // conta elementi 
                     aggiungi_conta(e.mouse_button, e.map_x, e.map_y);
@@ -542,14 +542,14 @@ namespace dordavel
         /// </summary>
         private void axmeltetia1_KeyboardKeyPressed(object sender, AxlordeLix._DmeltetiaEvents_KeyboardKeyPressedEvent e)
         {
-            if (e.nChar == 107 || e.nChar == 109) // +/-
+            if (e.nChar == (int)Keys.Add || e.nChar == (int)Keys.Subtract) // +/-
             {
                 // line_buffer_size is stored as en-US text, so it is parsed and written back with
                 // the same culture; +/- change it by 1 with no lower bound.
                 double dimensione_line_buffer = double.Parse(
                     gis.context_get_config("ll_suolo", "line_buffer_size"), 
                     new CultureInfo("en-US"));
-                if (e.nChar == 107)
+                if (e.nChar == (int)Keys.Add)
                 {
                     dimensione_line_buffer++;
                 }
@@ -560,39 +560,39 @@ namespace dordavel
                 gis.context_set_config("ll_suolo", "line_buffer_size:" + dimensione_line_buffer.ToString(new CultureInfo("en-US")));
                 gis.render();
             }
-            if (e.nChar == 68) // D
+            if (e.nChar == (int)Keys.D)
             {
                 start_draw_suolo(false);
             }
-            if (e.nChar == 70) //F
+            if (e.nChar == (int)Keys.F)
             {
                 start_draw_suolo(true);
             }
-            if (e.nChar == 83) // S
+            if (e.nChar == (int)Keys.S)
             {
                 poligonoDaLineaToolStripMenuItem.Checked = !poligonoDaLineaToolStripMenuItem.Checked;
             }
-            if (e.nChar == 65) // A
+            if (e.nChar == (int)Keys.A)
             {
                 gis.zoom(2, 0, 0);  // zoomin
             }
-            if (e.nChar == 90) // Z
+            if (e.nChar == (int)Keys.Z)
             {
                 gis.zoom(1, 0, 0);  // zoomout
             }
-            if (e.nChar == 69) // E
+            if (e.nChar == (int)Keys.E)
             {
                 gis.context_undo_add("ll_suolo", "Cancella suolo");
                 abilita_tasto_undo();
                 cancella_suolo_selezionato();
             }
-            if (e.nChar == 49) // N1
+            if (e.nChar == (int)Keys.D1)
             {
                 gis.context_undo_add("ll_suolo", "Assegna codice suolo");
                 abilita_tasto_undo();
                 assegna_codice_suolo_selezionato();
             }
-            if (e.nChar == 50) // N2: riaffermo codice attuale
+            if (e.nChar == (int)Keys.D2) // N2: riaffermo codice attuale
             {
                 // leggo il codice attuale
                 int codattuale = 0;
@@ -620,41 +620,41 @@ namespace dordavel
                     }
                 }
             }
-            if (e.nChar == 51) // N3
+            if (e.nChar == (int)Keys.D3)
             {
                 menu_codici.Show(Control.MousePosition);
             }
-            if (e.nChar == 84) // T
+            if (e.nChar == (int)Keys.T)
             {
                 start_taglia_poligono();
             }
-            if (e.nChar == 81) // Q
+            if (e.nChar == (int)Keys.Q)
             {
                 reload_foto();
             }
-            if (e.nChar == 87) // W
+            if (e.nChar == (int)Keys.W)
             {
                 menu_zoom.Show(Control.MousePosition);
             }
-            if (e.nChar == 85) // U
+            if (e.nChar == (int)Keys.U)
             {
                 unisci_selezione();
             }
-            if (e.nChar == 32) // barra spaziatrice
+            if (e.nChar == (int)Keys.Space) // barra spaziatrice
             {
                 // Toggles the layer by checking its list item, leaving the visibility change to
                 // the list's own handler.
                 list_layer.SetItemChecked(lay_aziende.list_index, !lay_aziende.acceso);
             }
-            if (e.nChar == 86) // V
+            if (e.nChar == (int)Keys.V)
             {
                 list_layer.SetItemChecked(lay_sitisuolo.list_index, !lay_sitisuolo.acceso);
             }
-            if (e.nChar == 88) // X
+            if (e.nChar == (int)Keys.X)
             {
                 list_layer.SetItemChecked(lay_piante.list_index, !lay_piante.acceso);
             }
-            if (e.nChar == 78) // N
+            if (e.nChar == (int)Keys.N)
             {
                 if (lay_suolo.campito)
                 {
@@ -665,7 +665,7 @@ namespace dordavel
                     campisci_suolo(true);
                 }
             }
-            if (e.nChar == 80) // P
+            if (e.nChar == (int)Keys.P)
             {
                 if (lay_particella.labellato)
                 {
@@ -676,11 +676,11 @@ namespace dordavel
                     part_label(true);
                 }
             }
-            if (e.nChar == 75) // K
+            if (e.nChar == (int)Keys.K)
             {
                 gis.dispaly_graph_message("showMousePos");
             }
-            if (e.nChar == 226) // pulsante centrale - segno "<"
+            if (e.nChar == (int)Keys.OemBackslash) // pulsante centrale - segno "<"
             {
                 gis.edit_undo_vertex();
             }
@@ -714,7 +714,7 @@ namespace dordavel
                         int id_vicino = gis.bin_store_get_long(bs);
                         // The distance must still be read to keep the store aligned on the next
                         // id, even though it is unused.
-                        double mindist = gis.bin_store_get_double(bs);
+                        gis.bin_store_get_double(bs);
                         gis.rs_goto_key(id_vicino);
                         codice_vicino = gis.rs_get_fl("codice");
                         if (codice_vicino == codice)
